@@ -1,0 +1,61 @@
+using System.Drawing;
+namespace RalvaVia.Printing
+{
+        internal class ColorSchematClassBase
+        {
+            protected bool _blackEndWhiteMode;
+            /// <summary>
+            /// The mode is fixed at construction; the class exposes it only through a read-only
+            /// property.
+            /// </summary>
+            public ColorSchematClassBase(bool blackEndWhiteMode)
+            {
+                _blackEndWhiteMode = blackEndWhiteMode;
+            }
+            /// <summary>
+            /// Empty hook for derived colour schemes to replace colours when printing in black and
+            /// white.
+            /// </summary>
+            protected virtual void setBlackEndWhiteMode()
+            {
+            }
+            internal bool BlacAndWhiteMode
+            {
+                get
+                {
+                    return _blackEndWhiteMode;
+                }
+            }
+        }
+        internal class Styl
+        {
+            internal StringAlignment wyrownanie;
+            internal Font font = new Font("Arial", 10, FontStyle.Regular);
+            internal Color fontColor = Color.Black;
+            internal Color backgroundColor = Color.White;
+            internal Color borderColort = Color.Black;
+        }
+        internal class Offset
+        {
+            internal float X;
+            internal float Y;
+        }
+        internal class PrintingStyle
+        {
+            internal Color BackgroundColor;
+            internal Color BorderColor;
+            internal PrintInstruction.BorderType Border;
+            internal Font tableHeaderFont;
+
+            public PrintingStyle()
+            {
+                BackgroundColor = Color.White;
+                BorderColor = Color.Black;
+                Border = PrintInstruction.BorderType.Empty;
+                // Takes the header font from a fresh ClassTableStyle so the default matches the
+                // table header style.
+                tableHeaderFont = new ClassTableStyle().tableHeaderFont;
+
+            }
+        }
+}

@@ -1,0 +1,69 @@
+namespace RalvaVia.Printing.KomponentsFiles
+{
+    /// <summary>
+    /// Struktura danych w tabeli programu wydruku
+    /// </summary>
+    public class DataTableStruct
+    {
+        /// <summary>
+        /// Plain data row for a printed material table: name, quantity, unit and value.
+        /// </summary>
+        private string _name;
+
+        /// <summary>
+        /// Nazwa materiału g³ównego
+        /// </summary>
+        public string name
+        {
+            get { return _name; }
+            set { _name = value; }
+        }
+        private float _count;
+
+        /// <summary>
+        /// Iloœæ materia³u
+        /// </summary>
+        public float count
+        {
+            get { return _count; }
+            set { _count = value; }
+        }
+        private string _unit;
+
+        /// <summary>
+        /// Jednostka materia³u
+        /// </summary>
+        public string unit
+        {
+            get { return _unit; }
+            set { _unit = value; }
+        }
+        private float _value;
+
+        /// <summary>
+        /// Wartoœæ materia³u
+        /// </summary>
+        public float value
+        {
+            get { return _value; }
+            set { _value = value; }
+        }
+
+        /// <summary>
+        /// Konstruktor
+        /// </summary>
+        /// <param name="name">nazwa materia³u</param>
+        /// <param name="count">iloœæ</param>
+        /// <param name="unit">jednostka</param>
+        /// <param name="value">wartoœæ</param>
+        public DataTableStruct(string name, float count,
+            string unit, float value)
+        {
+            _name = name;
+            _count = count;
+            _unit = unit;
+            _value = value;
+        }
+
+    }
+}
