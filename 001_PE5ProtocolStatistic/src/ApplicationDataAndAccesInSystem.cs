@@ -13,15 +13,15 @@ class ApplicationDataAndAccesInSystem
 {
     /// <summary>
     /// For every account that already has an explicit rule on the file, adds a FullControl allow
-    /// rule. Inherited rules are skipped. Does nothing for a missing file or on Windows versions
-    /// earlier than 6.
+    /// rule. Inherited rules are skipped. Does nothing for a missing file, on Windows versions
+    /// earlier than 6, or on Mono under Unix, which has no Windows ACLs.
     /// </summary>
     internal static void SetFileAttributes(string plik)
     {
         if (!File.Exists(plik))
             return;
         Version currentVersion = Environment.OSVersion.Version;
-        if (currentVersion.Major < 6)
+        if (currentVersion.Major < 6 || Environment.OSVersion.Platform == PlatformID.Unix)
             return;
         FileSecurity _FileSecurity = File.GetAccessControl(plik);
         // Arguments false, true: explicit rules only, not inherited ones, with identities resolved

@@ -12,7 +12,7 @@ class ApplicationDataAndAccesInSystem
 {
     /// <summary>
     /// Grants FullControl to every account that already has an explicit or inherited rule on the
-    /// file. Missing files are skipped, and so are Windows versions below 6.
+    /// file. Missing files are skipped, and so are Windows versions below 6 and Mono under Unix.
     /// </summary>
     internal static void SetFileAttributes(string plik)
     {
@@ -22,7 +22,7 @@ class ApplicationDataAndAccesInSystem
             return;
         }
         Version wersja = Environment.OSVersion.Version;
-        if (wersja.Major < 6) //windows xp
+        if (wersja.Major < 6 || Environment.OSVersion.Platform == PlatformID.Unix) //windows xp, Mono bez ACL
         {
             return;
         }
