@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using ComponentFactory.Krypton.Navigator;
 using System.IO;
 using System.Xml;
 
@@ -227,7 +226,7 @@ namespace reg
             tableLayoutPanel1.BackColor = ((frmRejestruj)owner).kryptonManager1.GlobalPalette.GetBackColor1((PaletteBackStyle)19, PaletteState.Normal);
             Owner = owner;
             krok = 1;
-            ((frmRejestruj)Owner).lang.WczytajAutoDlaKontenera(Controls,false,this.Name);
+            ((frmRejestruj)Owner).lang.AutoReadForControls(Controls, this.Name);
             ((frmRejestruj)Owner).ZmienInfo("Info1");
             
             ((frmRejestruj)Owner).NrPublicznyDostepu++;
@@ -235,7 +234,7 @@ namespace reg
             ((frmRejestruj)Owner).NrPublicznyDostepu++;
             bool ok=((frmRejestruj)Owner).KlasaRejestracji.SN.OK;
             ((frmRejestruj)Owner).NrPublicznyDostepu++;
-            if (((frmRejestruj)Owner).KlasaRejestracji.TeleKeyEnable != enumTeleKeyEnable.none)
+            if (((frmRejestruj)Owner).KlasaRejestracji.TeleKeyEnable != TeleKeyTyp.Nan)
             {
                 ((frmRejestruj)Owner).NrPublicznyDostepu++;
                 ((frmRejestruj)Owner).KlasaRejestracji.SN.NrWywolania++;
@@ -326,7 +325,7 @@ namespace reg
             if (krok == 1)
             {
                 ((frmRejestruj)Owner).NrPublicznyDostepu++;
-                if (((frmRejestruj)Owner).KlasaRejestracji.TeleKeyEnable != enumTeleKeyEnable.none)
+                if (((frmRejestruj)Owner).KlasaRejestracji.TeleKeyEnable != TeleKeyTyp.Nan)
                 {
                     Dispose();
                     CH_hardware_register_typ c = new CH_hardware_register_typ(FunkcjeWewnetrzne.ObiektRejestracji.oknoRejestracji);

@@ -6,6 +6,7 @@ using System.Security.Principal;
 using System.Text;
 using System.Runtime.InteropServices;
 using reg_wspulne;
+using Programy = reg_wspulne.Programy;
 using reg;
 using System.Management;
 
@@ -227,7 +228,7 @@ namespace reg
                             {
                                 registry = Microsoft.Win32.Registry.LocalMachine;
                                 registry = registry.CreateSubKey(subKey, check);
-                                registry = registry.OpenSubKey(subKey, check, rights);
+                                registry = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(subKey, check, rights);
                             }
 
                             if (registry != null)
@@ -833,7 +834,7 @@ namespace reg
             string Nazwa = RejestracjaProgramu.DaneUrzytkownika.Nazwa;
             string pesel = "";
             //rejestracja przez klucz i hid
-            if (RejestracjaProgramu.TeleKeyEnable != TeleKeyTyp.none)
+            if (RejestracjaProgramu.TeleKeyEnable != TeleKeyTyp.Nan)
                 pesel = OdczytajPeselKluczaUSB(RejestracjaProgramu.TeleKeyEnable);
             else //rejestracja przez HID
                 pesel = DajHIDCPU(typProgramu);
