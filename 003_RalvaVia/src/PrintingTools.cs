@@ -5,6 +5,8 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 
+namespace RalvaVia.Printing
+{
 public class PrintingTools 
 {
         private  const  double MM_PER_INCH = 25.4;
@@ -16,22 +18,16 @@ public class PrintingTools
         static double wspułczynnik_X_DPItoMM = double.NaN,
                       wspułczynnik_Y_DPItoMM = double.NaN;
 
-        [DllImport("user32.dll")]  static extern IntPtr GetDC(IntPtr hwnd);
-        [DllImport("user32.dll")]  static extern int ReleaseDC(IntPtr hwnd, IntPtr hdc);
-        
         static PrintingTools() 
         {
-            // A null window handle gives the device context of the whole screen; it must be
-            // released after use, which is why ReleaseDC follows the using block.
-            IntPtr hDC = GetDC(IntPtr.Zero);
-            using (Graphics g = Graphics.FromHdc(hDC))
+            // A null window handle gives the Graphics of the whole screen.
+            using (Graphics g = Graphics.FromHwnd(IntPtr.Zero))
             {
                 // Dots per inch divided by 25.4 gives dots per millimetre, e.g. 96 DPI / 25.4 ≈
                 // 3.78 pixels per mm.
                 wspułczynnik_X_DPItoMM = g.DpiX /MM_PER_INCH;
                 wspułczynnik_Y_DPItoMM = g.DpiY /MM_PER_INCH;
             }
-            ReleaseDC(IntPtr.Zero, hDC);
         }
         internal static  void CorectScale(Graphics gg, System.Drawing.Printing.PaperSize page) 
         {
@@ -230,4 +226,5 @@ return bitmap;
                 default: return StringAlignment.Center;                
             }
         }
+}
 }

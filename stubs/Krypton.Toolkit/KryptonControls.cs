@@ -166,7 +166,7 @@ namespace ComponentFactory.Krypton.Toolkit
     /// <summary>
     /// A split container whose Panel1 and Panel2 are Krypton panels filling the two halves.
     /// </summary>
-    public class KryptonSplitContainer : SplitContainer, ISupportInitialize
+    public class KryptonSplitContainer : SplitContainer
     {
         readonly KryptonPanel panel1;
         readonly KryptonPanel panel2;
@@ -185,7 +185,5 @@ namespace ComponentFactory.Krypton.Toolkit
         public new KryptonPanel Panel2 { get { return panel2; } }
         public PaletteBackStyle ContainerBackStyle { get; set; }
         public SeparatorStyle SeparatorStyle { get; set; }
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 }

@@ -16,6 +16,15 @@ namespace RalvaVia.Tests
             return (T)root.Controls.Find(name, true).Single();
         }
 
+        /// <summary>
+        /// Disposes every open window, so that the window a test shows is the first one.
+        /// </summary>
+        internal static void CloseAll()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+        }
+
         internal static void Click(Control root, string name)
         {
             Find<Button>(root, name).PerformClick();

@@ -158,7 +158,7 @@ namespace RalvaVia.BusinessObjects
             {
                 // Errors are logged and swallowed, so callers cannot tell whether the save
                 // succeeded.
-                RalvaVia.Logger.LogError(ex);
+                Logger.LogError(ex);
             }
         }
     }

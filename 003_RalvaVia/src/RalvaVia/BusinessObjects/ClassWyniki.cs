@@ -2,18 +2,6 @@ using System;
 
 namespace RalvaVia.BusinessObjects
 {
-	/// <summary>
-	/// One line of the results table: base price, overhead, purchase cost, profit and final price.
-	/// </summary>
-	interface IWynik
-	{
-		decimal Cena { get; }
-		decimal KosztyPosrednie { get; }
-		decimal KosztyZakupu { get; }
-		decimal Zysk { get; }
-		decimal CenaKoncowa { get; }
-	}
-
 	class ClassWynik : IWynik
 	{
 		protected string nazwa;

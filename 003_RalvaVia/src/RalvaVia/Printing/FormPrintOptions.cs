@@ -2,7 +2,6 @@ using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using RalvaVia.BusinessObjects;
-using RalvaVia.Printing.Skins.SkinsPrintReport;
 using RalvaVia.Faktura;
 
 namespace RalvaVia.Printing

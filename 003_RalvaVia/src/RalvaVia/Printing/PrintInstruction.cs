@@ -5,7 +5,6 @@ using System.Linq;
 using Drawing = System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using RalriRa.Printing;
 using RalvaVia.Printing;
 
 namespace RalvaVia.Printing

@@ -1,0 +1,58 @@
+using System.IO;
+using System.Windows.Forms;
+using RalvaVia.BusinessObjects;
+using Xunit;
+
+namespace RalvaVia.Tests
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void StartsUnregisteredAsDemoWithTheTitleFromTheTemplate()
+        {
+            TestProgram.FreshData();
+            Windows.CloseAll();
+            using (MainWindow window = new MainWindow())
+            {
+                window.Show();
+                Application.DoEvents();
+
+                Assert.True(Registration.IsDemo);
+                Assert.Equal("+00 00 000 000", Registration.PhoneNumber);
+                Assert.Equal(Application.ProductName + " " + Application.ProductVersion + " - " + Registration.UserName, window.Text);
+            }
+        }
+
+        [Fact]
+        public void OpensAnEstimateFileAndSaveAsWritesAFileThatOpensAgain()
+        {
+            TestProgram.FreshData();
+            string file = TestProgram.NewEstimateFile();
+            ClassKosztorys kosztorys = new ClassKosztorys(file);
+            kosztorys.DaneOgolne.Nazwa = "Hala magazynowa";
+            kosztorys.DaneOgolne.SaveChanges();
+
+            string copy = Pe5Protocol.TempPath("kopia.kos");
+            File.Delete(copy);
+            using (MainWindow window = new MainWindow(file))
+            {
+                window.Show();
+                Application.DoEvents();
+                TextBox nazwa = Windows.Find<TextBox>(window, "textBoxNazwa");
+                Assert.Equal("Hala magazynowa", nazwa.Text);
+
+                nazwa.Text = "Hala magazynowa 2";
+                window.ZapiszJako(copy);
+            }
+
+            Assert.Equal("Hala magazynowa 2", new ClassKosztorys(copy).DaneOgolne.Nazwa);
+            Assert.Equal("Hala magazynowa", new ClassKosztorys(file).DaneOgolne.Nazwa);
+            using (MainWindow window = new MainWindow(copy))
+            {
+                window.Show();
+                Application.DoEvents();
+                Assert.Equal("Hala magazynowa 2", Windows.Find<TextBox>(window, "textBoxNazwa").Text);
+            }
+        }
+    }
+}
