@@ -9,6 +9,27 @@ namespace ComponentFactory.Krypton.Toolkit
 {
     public class KryptonForm : Form
     {
+        /// <summary>
+        /// A modal window that hides instead of closing ends its modal loop without closing. Mono
+        /// gives the windows it disabled for the loop back only when the modal window closes
+        /// (.NET does when the loop ends), so they are given back here when it hides.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (!Visible && Modal)
+            {
+                System.Collections.IList wylaczone = typeof(Form).GetField("disabled_by_showdialog",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(this) as System.Collections.IList;
+                if (wylaczone != null)
+                {
+                    foreach (Form okno in wylaczone)
+                        okno.Enabled = true;
+                    wylaczone.Clear();
+                }
+            }
+            base.OnVisibleChanged(e);
+        }
+
         public PaletteBackStyle GroupBackStyle { get; set; }
         public PaletteBorderStyle GroupBorderStyle { get; set; }
         public HeaderStyle HeaderStyle { get; set; }

@@ -33,6 +33,8 @@ namespace RalvaVia.Tests
                 File.Delete(DbConnection.PlikDanych(file).Replace('\\', '/'));
                 DbConnection.PlikDanych(file);
             }
+            // Mono resets only the settings already read, so they are read first.
+            RalvaVia.Properties.Settings.Default.Slowniki.ToString();
             RalvaVia.Properties.Settings.Default.Reset();
         }
 

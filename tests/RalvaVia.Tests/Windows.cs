@@ -25,6 +25,20 @@ namespace RalvaVia.Tests
                 form.Dispose();
         }
 
+        /// <summary>
+        /// Shows a page of the main window in a window of its own.
+        /// </summary>
+        internal static Form Host(Control page)
+        {
+            Form window = new Form();
+            window.ClientSize = new System.Drawing.Size(900, 600);
+            page.Dock = DockStyle.Fill;
+            window.Controls.Add(page);
+            window.Show();
+            Application.DoEvents();
+            return window;
+        }
+
         internal static void Click(Control root, string name)
         {
             Find<Button>(root, name).PerformClick();
@@ -38,13 +52,29 @@ namespace RalvaVia.Tests
         /// </summary>
         internal static void Answer<T>(Action showModal, Action<T> answer) where T : Form
         {
+            Answer(showModal, answer, window => true);
+        }
+
+        /// <summary>
+        /// Closes the message box that showModal shows.
+        /// </summary>
+        internal static void AnswerMessageBox(Action showModal)
+        {
+            Answer<Form>(showModal, box => { }, window => window.GetType().Name == "MessageBoxForm");
+        }
+
+        /// <summary>
+        /// Answers the window of type T for which which is true.
+        /// </summary>
+        internal static void Answer<T>(Action showModal, Action<T> answer, Func<T, bool> which) where T : Form
+        {
             Exception failure = null;
             bool answered = false;
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                T window = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+                T window = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && which(f));
                 if (window == null)
                     return;
                 timer.Stop();

@@ -35,6 +35,7 @@ namespace RalvaVia.Faktura
         private KryptonDateTimePicker DateTimePickerTerminPlatnosci;
         private KryptonTextBox textBoxNumerProtokolu;
         private KryptonDataGridView DgvPozycje;
+        private System.Windows.Forms.BindingSource classDaneFakturyBindingSource;
 
         protected override void Dispose(bool disposing)
         {
@@ -47,6 +48,7 @@ namespace RalvaVia.Faktura
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.LabelSprzedawca = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.LabelNabywca = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -69,6 +71,7 @@ namespace RalvaVia.Faktura
             this.DateTimePickerTerminPlatnosci = new ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker();
             this.textBoxNumerProtokolu = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.DgvPozycje = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
+            this.classDaneFakturyBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.tableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DgvPozycje)).BeginInit();
             this.SuspendLayout();
@@ -126,34 +129,48 @@ namespace RalvaVia.Faktura
             this.LabelTerminPlatnosci.Name = "LabelTerminPlatnosci";
             this.LabelNumerProtokolu.Name = "LabelNumerProtokolu";
             // 
+            // classDaneFakturyBindingSource
+            // 
+            this.classDaneFakturyBindingSource.DataSource = typeof(RalvaVia.Faktura.ClassDaneFaktury);
+            // 
             // textBoxSprzedawca
             // 
+            this.textBoxSprzedawca.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.classDaneFakturyBindingSource, "Sprzedawca", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textBoxSprzedawca.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBoxSprzedawca.Multiline = true;
             this.textBoxSprzedawca.Name = "textBoxSprzedawca";
             // 
             // textBoxNabywca
             // 
+            this.textBoxNabywca.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.classDaneFakturyBindingSource, "Nabywca", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textBoxNabywca.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBoxNabywca.Multiline = true;
             this.textBoxNabywca.Name = "textBoxNabywca";
             // 
             // boxes
             // 
+            this.textBoxNIP.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.classDaneFakturyBindingSource, "NIP", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textBoxNIP.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBoxNIP.Name = "textBoxNIP";
+            this.textBoxNrKonta.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.classDaneFakturyBindingSource, "NrKonta", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textBoxNrKonta.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBoxNrKonta.Name = "textBoxNrKonta";
+            this.textBoxNumerFaktury.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.classDaneFakturyBindingSource, "NumerFaktury", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textBoxNumerFaktury.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBoxNumerFaktury.Name = "textBoxNumerFaktury";
+            this.textBoxNumerProtokolu.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.classDaneFakturyBindingSource, "NumerProtokolu", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textBoxNumerProtokolu.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBoxNumerProtokolu.Name = "textBoxNumerProtokolu";
+            this.DateTimePickerDataWystawienia.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.classDaneFakturyBindingSource, "DataWystawienia", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.DateTimePickerDataWystawienia.Name = "DateTimePickerDataWystawienia";
+            this.DateTimePickerDataSprzedazy.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.classDaneFakturyBindingSource, "DataSprzedazy", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.DateTimePickerDataSprzedazy.Name = "DateTimePickerDataSprzedazy";
+            this.DateTimePickerTerminPlatnosci.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.classDaneFakturyBindingSource, "TerminPlatnosci", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.DateTimePickerTerminPlatnosci.Name = "DateTimePickerTerminPlatnosci";
             // 
             // ComboBoxFormaPlatnosci
             // 
+            this.ComboBoxFormaPlatnosci.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.classDaneFakturyBindingSource, "FormaPlatnosci", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.ComboBoxFormaPlatnosci.Items.AddRange(new object[] {
             "przelew",
             "gotówka"});
@@ -188,30 +205,14 @@ namespace RalvaVia.Faktura
         }
 
         /// <summary>
-        /// Wiąże pola edytora z danymi faktury; bez faktury edytor jest pusty i wyłączony.
+        /// Pokazuje do edycji dane faktury; bez faktury edytor jest pusty i wyłączony.
         /// </summary>
         internal void LoadFaktura(ClassFaktura faktura)
         {
             ClassDaneFaktury dane = faktura == null ? null : faktura.DaneFaktury;
-            Powiaz(textBoxSprzedawca, "Text", dane, "Sprzedawca");
-            Powiaz(textBoxNabywca, "Text", dane, "Nabywca");
-            Powiaz(textBoxNIP, "Text", dane, "NIP");
-            Powiaz(textBoxNrKonta, "Text", dane, "NrKonta");
-            Powiaz(textBoxNumerFaktury, "Text", dane, "NumerFaktury");
-            Powiaz(textBoxNumerProtokolu, "Text", dane, "NumerProtokolu");
-            Powiaz(ComboBoxFormaPlatnosci, "Text", dane, "FormaPlatnosci");
-            Powiaz(DateTimePickerDataWystawienia, "Value", dane, "DataWystawienia");
-            Powiaz(DateTimePickerDataSprzedazy, "Value", dane, "DataSprzedazy");
-            Powiaz(DateTimePickerTerminPlatnosci, "Value", dane, "TerminPlatnosci");
+            classDaneFakturyBindingSource.DataSource = dane ?? (object)typeof(ClassDaneFaktury);
             DgvPozycje.DataSource = dane == null ? null : dane.Positions;
             Enabled = dane != null;
-        }
-
-        private static void Powiaz(Control kontrolka, string wlasciwosc, object dane, string pole)
-        {
-            kontrolka.DataBindings.Clear();
-            if (dane != null)
-                kontrolka.DataBindings.Add(wlasciwosc, dane, pole, true, DataSourceUpdateMode.OnPropertyChanged);
         }
 
         /// <summary>

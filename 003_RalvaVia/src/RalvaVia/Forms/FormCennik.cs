@@ -33,6 +33,11 @@ namespace RalvaVia.Forms
 		{
 			// ClearBeforeFill is set, so each load replaces the rows instead of appending.
 			this.pricelistTableAdapter.Fill(this.cennikDataSet.Pricelist);
+			// Mono drops a DataMember set before its chained binding source has data, and binds a
+			// grid's columns only when the grid's data source is set: both are set again here.
+			this.DgvCennik.DataSource = null;
+			this.pricelistBindingSource.DataMember = "Pricelist";
+			this.DgvCennik.DataSource = this.pricelistBindingSource;
 		}
 
 		private void onButtonSave_Click(object sender, EventArgs e)

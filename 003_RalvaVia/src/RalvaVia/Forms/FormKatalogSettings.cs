@@ -41,6 +41,8 @@ namespace RalvaVia.Forms
 
             // Only categories load at start. Positions load per selected category.
             katalogTableAdapter.Fill(katalogDataSet.Katalog);
+            PowiazSiatke(DgvKatalogCategories, katalogBindingSource, "Katalog");
+            PowiazSiatke(DgvPositions, katalogPozycjaBindingSource, "KatalogPozycja");
 
             this.Cursor = Cursors.Default;
         }
@@ -60,10 +62,11 @@ namespace RalvaVia.Forms
         {
             if (DgvKatalogCategories.CurrentRow != null)
             {
-                string IDKat = DgvKatalogCategories.CurrentRow.Cells[this.iDKatDataGridViewTextBoxColumn.Name].Value.ToString();
+                string IDKat = Convert.ToString(DgvKatalogCategories.CurrentRow.Cells[this.iDKatDataGridViewTextBoxColumn.Name].Value);
                 // ClearBeforeFill is true, so this replaces the positions with those of the
                 // current category only.
                 katalogPozycjaTableAdapter.FillByIDKat(katalogDataSet.KatalogPozycja, IDKat);
+                PowiazSiatke(DgvPositions, katalogPozycjaBindingSource, "KatalogPozycja");
             }
         }
         private void onDgvPositions_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -125,8 +128,22 @@ namespace RalvaVia.Forms
             katalogDataSet.KatalogPozycja.Clear();
             katalogDataSet.Katalog.Clear();
             katalogTableAdapter.FillByFilter(katalogDataSet.Katalog, textBoxFilter.Text);
+            PowiazSiatke(DgvKatalogCategories, katalogBindingSource, "Katalog");
+            PowiazSiatke(DgvPositions, katalogPozycjaBindingSource, "KatalogPozycja");
 
             this.Cursor = Cursors.Default;
+        }
+        /// <summary>
+        /// Binds a grid to its table again after a fill. Mono's grid does not follow a refilled
+        /// table, binds its columns only when its data source is set, and drops a DataMember set
+        /// before the chained binding source has data.
+        /// </summary>
+        private static void PowiazSiatke(DataGridView siatka, BindingSource zrodlo, string tabela)
+        {
+            siatka.DataSource = null;
+            zrodlo.CancelEdit();
+            zrodlo.DataMember = tabela;
+            siatka.DataSource = zrodlo;
         }
         private void DgvPositions_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {

@@ -19,7 +19,7 @@ namespace RalvaVia.Forms
             // The dialog is created once and reused by every LoadLogo call, so each call resets
             // its settings first.
             openFileDialog1 = new OpenFileDialog();
-            logoFileName = Program.ProgramPath + "\\Data\\logo.png";
+            logoFileName = Path.Combine(Program.ProgramPath, "Data", "logo.png");
         }
 
         public void LoadLogo()

@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Toolkit;
+using RalvaVia.DB;
+using RalvaVia.DB.Cennik;
+using RalvaVia.Forms;
+using Xunit;
+
+namespace RalvaVia.Tests
+{
+    public class CatalogueWindowsTests
+    {
+        static DataGridViewRow Row(DataGridView grid, string column, string value)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().First(r => value.Equals(r.Cells[column].Value));
+        }
+
+        /// <summary>
+        /// Types a value into a cell and leaves the row, as a user does, so the edit is kept.
+        /// </summary>
+        static void Edit(DataGridView grid, DataGridViewRow row, string column, object value)
+        {
+            grid.CurrentCell = row.Cells[column];
+            row.Cells[column].Value = value;
+            grid.CurrentCell = grid.Rows[row.Index == 0 ? 1 : 0].Cells[column];
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void PriceListRowEditedAndSavedComesBack()
+        {
+            TestProgram.FreshData();
+            using (FormCennik cennik = new FormCennik())
+            {
+                cennik.Show();
+                Application.DoEvents();
+                DataGridView lista = Windows.Find<DataGridView>(cennik, "DgvCennik");
+                Edit(lista, Row(lista, "nazwaDataGridViewTextBoxColumn", "Piasek"), "cenaDataGridViewTextBoxColumn", 99.5m);
+                Windows.AnswerMessageBox(() => Windows.Click(cennik, "ButtonSave"));
+            }
+            Assert.Equal(99.5m, new ClassCennik().GetPriceFor("Piasek"));
+        }
+
+        [Fact]
+        public void CatalogueEditorShowsThePositionsOfTheSelectedCategorySavesAndFilters()
+        {
+            TestProgram.FreshData();
+            using (FormKatalogSettings okno = new FormKatalogSettings())
+            {
+                okno.Show();
+                Application.DoEvents();
+                DataGridView kategorie = Windows.Find<DataGridView>(okno, "DgvKatalogCategories");
+                DataGridView pozycje = Windows.Find<DataGridView>(okno, "DgvPositions");
+                Assert.Equal(14, kategorie.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                kategorie.CurrentCell = Row(kategorie, "iDKatDataGridViewTextBoxColumn", "0401-05").Cells["nazwaDataGridViewTextBoxColumn"];
+                Application.DoEvents();
+                Assert.Equal(new[] { "R", "S", "S" }, pozycje.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["rMSDataGridViewTextBoxColumn"].Value));
+
+                Edit(pozycje, pozycje.Rows[0], "normaDataGridViewTextBoxColumn", 0.75m);
+                Windows.Click(okno, "ButtonSave");
+
+                TextBoxWithTip filter = Windows.Find<TextBoxWithTip>(okno, "textBoxFilter");
+                filter.Focus();
+                filter.Text = "uziem";
+                DateTime end = DateTime.Now.AddSeconds(5);
+                while (kategorie.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow) != 1 && DateTime.Now < end)
+                    Application.DoEvents();
+                Assert.Equal("0401-05", kategorie.Rows[0].Cells["iDKatDataGridViewTextBoxColumn"].Value);
+            }
+            Assert.Equal((0.75m).ToString(), new ClassKatalog(false).GetPositionsByCategoryID("0401-05")[0].Norma);
+        }
+
+        [Fact]
+        public void CatalogueCategoryIsAddedToAGroupToANewGroupAndRemovedFromIt()
+        {
+            TestProgram.FreshData();
+            using (FormKatalog katalog = new FormKatalog())
+            {
+                katalog.Show();
+                Application.DoEvents();
+                ComboBox grupy = Windows.Find<ComboBox>(katalog, "ComboBoxGroups");
+                Assert.Equal(new object[] { "", "Mieszkanie", "Pomiary" }, grupy.Items.Cast<object>());
+                TreeView tree = Windows.Find<TreeView>(katalog, "treeViewCatalog");
+                tree.SelectedNode = tree.Nodes[0];
+                tree.SelectedNode = tree.Nodes[0].Nodes[2];
+                Assert.Equal("0102-01", ((ClassCategory)tree.SelectedNode.Tag).IDKat);
+
+                ContextMenuStrip menu = tree.ContextMenuStrip;
+                menu.Show(tree, 0, 0);
+                ToolStripMenuItem grupa = (ToolStripMenuItem)menu.Items["grupaToolStripMenuItem"];
+                grupa.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Pomiary").PerformClick();
+                menu.Close();
+                Assert.Contains("0102-01", new ClassKatalog(false).GetCategoriesFromGroup("Pomiary").Select(c => c.IDKat));
+
+                Windows.Answer<KryptonForm>(() => grupa.DropDownItems["dodajNowaToolStripMenuItem"].PerformClick(), box =>
+                {
+                    box.Controls.OfType<TextBox>().Single().Text = "Ogród";
+                    ((Button)box.AcceptButton).PerformClick();
+                }, window => !(window is FormKatalog));
+                Assert.Contains("Ogród", grupy.Items.Cast<object>());
+                Assert.Contains("0102-01", new ClassKatalog(false).GetCategoriesFromGroup("Ogród").Select(c => c.IDKat));
+
+                grupy.SelectedItem = "Ogród";
+                Application.DoEvents();
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single();
+                menu.Show(tree, 0, 0);
+                menu.Items["usunZGrupyToolStripMenuItem"].PerformClick();
+                menu.Close();
+                Assert.Empty(tree.Nodes);
+                Assert.Empty(new ClassKatalog(false).GetCategoriesFromGroup("Ogród"));
+            }
+        }
+    }
+}

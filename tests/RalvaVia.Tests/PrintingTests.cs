@@ -1,0 +1,142 @@
+using System;
+using System.Data;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Windows.Forms;
+using RalvaVia.BusinessObjects;
+using RalvaVia.DB;
+using RalvaVia.Faktura;
+using RalvaVia.Printing;
+using reg_wspulne.Programy;
+using Xunit;
+
+namespace RalvaVia.Tests
+{
+    public class PrintingTests
+    {
+        static void Unregistered()
+        {
+            Registration.Initialise((uint)ListaProgramow.RalvaVia, false, "pl");
+            Registration.CheckRegisterData(null);
+        }
+
+        static int Pages(PrintDocument document)
+        {
+            PreviewPrintController preview = new PreviewPrintController();
+            document.PrintController = preview;
+            document.Print();
+            return preview.GetPreviewPageInfo().Length;
+        }
+
+        /// <summary>
+        /// The document the print options window previews for the sections ticked in it.
+        /// </summary>
+        static PrintDocument Previewed(FormPrintOptions options, params string[] unticked)
+        {
+            PrintDocument document = null;
+            using (options)
+            {
+                foreach (string box in unticked)
+                    Windows.Find<CheckBox>(options, box).Checked = false;
+                options.Show();
+                Windows.Answer<PrintPreviewDialog>(() => Windows.Click(options, "ButtonPrint"), dialog => document = dialog.Document);
+            }
+            return document;
+        }
+
+        [Fact]
+        public void EstimateReportPreviewsTheTickedSectionsOverAsManyPagesAsNeeded()
+        {
+            TestProgram.FreshData();
+            Unregistered();
+            ClassKosztorys kosztorys = new ClassKosztorys(TestProgram.NewEstimateFile());
+            ClassKatalog katalog = new ClassKatalog(false);
+            foreach (string id in new[] { "0101-01", "0102-01", "0201-01", "0301-01", "0401-05" })
+                for (int i = 0; i < 8; i++)
+                {
+                    ClassObmiar obmiar = new ClassObmiar(katalog.GetCategoryByID(id));
+                    obmiar.No = kosztorys.Obmiary.Obmiary.Count + 1;
+                    obmiar.Ilosc = i + 1;
+                    kosztorys.Obmiary.Obmiary.Add(obmiar);
+                }
+
+            Assert.True(Registration.IsDemo);
+            Assert.Equal(1, Pages(Previewed(new FormPrintOptions(kosztorys), "CheckBoxInformacje", "CheckBoxZestawienie", "CheckBoxKosztorys")));
+            int informacjeISuma = Pages(Previewed(new FormPrintOptions(kosztorys), "CheckBoxZestawienie", "CheckBoxKosztorys"));
+            Assert.Equal(2, informacjeISuma);
+            int wszystkie = Pages(Previewed(new FormPrintOptions(kosztorys)));
+            // 40 work items take several estimate pages besides the summaries.
+            Assert.True(wszystkie > informacjeISuma + 4, wszystkie.ToString());
+        }
+
+        [Fact]
+        public void InvoiceFromTheEstimateCarriesItsNetTotalAndVatIsNumberedKeptAndPrinted()
+        {
+            TestProgram.FreshData();
+            Unregistered();
+            ClassKosztorys kosztorys = new ClassKosztorys();
+            kosztorys.DaneOgolne.Nazwa = "Instalacja oświetlenia";
+            kosztorys.Narzuty.VAT = 8;
+            ClassObmiar obmiar = new ClassObmiar();
+            ClassPozycja material = new ClassPozycja();
+            material.RMS = "M";
+            material.Ilosc = 4;
+            material.Cena = 250;
+            obmiar.Pozycje.Add(material);
+            kosztorys.Obmiary.Obmiary.Add(obmiar);
+            string rok = DateTime.Today.Year.ToString();
+
+            using (FormFakturaConfig okno = new FormFakturaConfig(kosztorys))
+            {
+                okno.Show();
+                Application.DoEvents();
+                Windows.Click(okno, "ButtonAddFaktura");
+                Windows.Click(okno, "ButtonAddFaktura");
+                ListBox lista = Windows.Find<ListBox>(okno, "ListBoxFaktury");
+                Assert.Equal(new[] { "1/" + rok, "2/" + rok }, lista.Items.Cast<ClassFaktura>().Select(f => f.NumerFaktury));
+                ClassFaktura faktura = (ClassFaktura)lista.SelectedItem;
+                PozycjaFaktury pozycja = faktura.DaneFaktury.Positions.Single();
+                Assert.Equal(new object[] { "Instalacja oświetlenia", 1m, 1000m, 1000m, 8m },
+                    new object[] { pozycja.Nazwa, pozycja.Ilosc, pozycja.CenaJednostkowa, pozycja.WartoscNetto, pozycja.VAT });
+                Windows.Find<TextBox>(okno, "textBoxNabywca").Text = "Gmina Nowa Wieś";
+                Assert.Equal("Gmina Nowa Wieś", faktura.DaneFaktury.Nabywca);
+
+                lista.SelectedIndex = 0;
+                Windows.Click(okno, "ButtonDeleteFaktura");
+                Windows.Click(okno, "ButtonOk");
+            }
+
+            RalvaVia.Properties.Settings.Default.Reload();
+            ClassFaktury zapisane = new ClassFaktury();
+            zapisane.Load();
+            ClassFaktura kopia = zapisane.Faktury.Single();
+            Assert.Equal("2/" + rok, kopia.NumerFaktury);
+            Assert.Equal("Gmina Nowa Wieś", kopia.DaneFaktury.Nabywca);
+            Assert.Equal(1000m, kopia.DaneFaktury.Positions.Single().WartoscNetto);
+            Assert.Equal("3/" + rok, zapisane.GetNextFakturaNumber(null));
+
+            DataTable suma = kopia.DaneFaktury.GetPozycjaSumaTable();
+            Assert.Equal(new object[] { "8%", "1000", "80", "1080" }, suma.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "Razem", "1000", "80", "1080" }, suma.Rows[1].ItemArray);
+            Assert.Equal("jeden tysiąc osiemdziesiąt zł 00/100 gr", Formatowanie.LiczbaSlownie(kopia.DaneFaktury.TotalSummBrutto, "zł", "gr"));
+            // The invoice prints alone as an original and a copy.
+            Assert.Equal(2, Pages(Previewed(new FormPrintOptions(kopia))));
+        }
+
+        [Fact]
+        public void AmountInWordsUsesThePolishFormsOfTeensHundredsThousandsAndMillions()
+        {
+            Assert.Equal("zero zł 00/100 gr", Formatowanie.LiczbaSlownie(0m, "zł", "gr"));
+            Assert.Equal("dwanaście zł 05/100 gr", Formatowanie.LiczbaSlownie(12.05m, "zł", "gr"));
+            Assert.Equal("dwieście piętnaście zł 99/100 gr", Formatowanie.LiczbaSlownie(215.99m, "zł", "gr"));
+            Assert.Equal("jeden tysiąc jeden zł 00/100 gr", Formatowanie.LiczbaSlownie(1001m, "zł", "gr"));
+            Assert.Equal("dwadzieścia dwa tysiące trzysta zł 00/100 gr", Formatowanie.LiczbaSlownie(22300m, "zł", "gr"));
+            Assert.Equal("dwanaście tysięcy zł 00/100 gr", Formatowanie.LiczbaSlownie(12000m, "zł", "gr"));
+            Assert.Equal("pięć tysięcy zł 00/100 gr", Formatowanie.LiczbaSlownie(5000m, "zł", "gr"));
+            Assert.Equal("jeden milion dwieście trzydzieści cztery tysiące pięćset sześćdziesiąt siedem zł 89/100 gr",
+                Formatowanie.LiczbaSlownie(1234567.89m, "zł", "gr"));
+            Assert.Equal("trzy miliony zł 00/100 gr", Formatowanie.LiczbaSlownie(3000000m, "zł", "gr"));
+            Assert.Equal("pięć milionów zł 00/100 gr", Formatowanie.LiczbaSlownie(5000000m, "zł", "gr"));
+        }
+    }
+}
