@@ -51,11 +51,11 @@ namespace ComponentFactory.Krypton.Toolkit
         }
 
         /// <summary>
-        /// The back colour of selected cells.
+        /// The back colour of selected cells; the system highlight until one is set.
         /// </summary>
         public Color Color1
         {
-            get { return grid.DefaultCellStyle.SelectionBackColor; }
+            get { return grid.DefaultCellStyle.SelectionBackColor.IsEmpty ? SystemColors.Highlight : grid.DefaultCellStyle.SelectionBackColor; }
             set { grid.DefaultCellStyle.SelectionBackColor = value; }
         }
     }
