@@ -75,7 +75,7 @@ namespace RalvaVia.DB
             return category;
         }
 
-        private List<ClassCategory> Kategorie(bool zFiltrem, string kolumna, string wartosc)
+        private List<ClassCategory> KategorieGdzie(bool zFiltrem, string kolumna, string wartosc)
         {
             List<ClassCategory> wynik = new List<ClassCategory>();
             foreach (DataRow row in Kategorie(zFiltrem).Rows)
@@ -86,7 +86,7 @@ namespace RalvaVia.DB
 
         public List<ClassCategory> GetSubCategories(string rozdzial)
         {
-            return Kategorie(true, "Rozdzial", rozdzial);
+            return KategorieGdzie(true, "Rozdzial", rozdzial);
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace RalvaVia.DB
 
         public List<ClassCategory> GetCategoriesFromGroup(string group)
         {
-            return Kategorie(false, "Grupa", group);
+            return KategorieGdzie(false, "Grupa", group);
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace RalvaVia.DB
         /// </summary>
         public ClassCategory GetCategoryByID(string id)
         {
-            List<ClassCategory> found = Kategorie(false, "IDKat", id);
+            List<ClassCategory> found = KategorieGdzie(false, "IDKat", id);
             if (found.Count == 0)
                 return null;
             found[0].Positions = GetPositionsByCategoryID(id);
