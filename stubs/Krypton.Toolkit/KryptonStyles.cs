@@ -46,10 +46,6 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         static readonly KryptonPalette palette = new KryptonPalette();
 
-        public KryptonManager()
-        {
-        }
-
         public KryptonManager(IContainer container)
         {
             container.Add(this);

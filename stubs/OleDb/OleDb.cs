@@ -217,20 +217,6 @@ namespace System.Data.OleDb
     {
         private readonly List<OleDbParameter> lista = new List<OleDbParameter>();
 
-        public OleDbParameter Add(string name, DbType type)
-        {
-            OleDbParameter parameter = new OleDbParameter();
-            parameter.ParameterName = name;
-            parameter.DbType = type;
-            lista.Add(parameter);
-            return parameter;
-        }
-
-        public new OleDbParameter this[int index]
-        {
-            get { return lista[index]; }
-        }
-
         public override int Add(object value)
         {
             lista.Add((OleDbParameter)value);
