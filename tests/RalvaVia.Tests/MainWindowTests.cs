@@ -1,6 +1,8 @@
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using RalvaVia.BusinessObjects;
+using RalvaVia.Printing;
 using Xunit;
 
 namespace RalvaVia.Tests
@@ -52,6 +54,38 @@ namespace RalvaVia.Tests
                 window.Show();
                 Application.DoEvents();
                 Assert.Equal("Hala magazynowa 2", Windows.Find<TextBox>(window, "textBoxNazwa").Text);
+            }
+        }
+
+        [Fact]
+        public void AFailedOpenOrSaveKeepsTheEstimateOpenAndPrintShowsTheEditsOfThePages()
+        {
+            TestProgram.FreshData();
+            string tekst = Pe5Protocol.TempPath("tekst.kos");
+            File.WriteAllText(tekst, "to nie jest kosztorys");
+            using (MainWindow window = new MainWindow(TestProgram.NewEstimateFile()))
+            {
+                window.Show();
+                Application.DoEvents();
+                TextBox nazwa = Windows.Find<TextBox>(window, "textBoxNazwa");
+                nazwa.Text = "Hala";
+                Windows.AnswerMessageBox(() => Assert.False(window.OtworzKosztorys(tekst)));
+                Assert.Same(nazwa, Windows.Find<TextBox>(window, "textBoxNazwa"));
+
+                Windows.Answer<FormPrintOptions>(() => ((ToolStripMenuItem)window.MainMenuStrip.Items["menuPlik"]).DropDownItems["menuDrukuj"].PerformClick(), options =>
+                {
+                    ClassKosztorys drukowany = (ClassKosztorys)typeof(FormPrintOptions).GetField("kosztorys", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(options);
+                    Assert.Equal("Hala", drukowany.DaneOgolne.Nazwa);
+                });
+
+                Windows.Find<TabControl>(window, "tabControl1").SelectedIndex = 1;
+                Application.DoEvents();
+                Windows.Find<TextBox>(window, "textBoxVAT").Text = "";
+                string kopia = Pe5Protocol.TempPath("nieudany.kos");
+                File.Delete(kopia);
+                Windows.AnswerMessageBox(() => window.ZapiszJako(kopia));
+                Assert.False(File.Exists(kopia));
+                Assert.Equal("Hala", nazwa.Text);
             }
         }
     }

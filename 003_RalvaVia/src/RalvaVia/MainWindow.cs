@@ -198,7 +198,8 @@ namespace RalvaVia
             Program.Lang.AutoReadForControls(Controls, Name);
             Program.Lang.AutoReadContextMenuStrip(menuStrip1, Name);
             Registration.Initialise((uint)ListaProgramow.RalvaVia, false, "pl");
-            OtworzKosztorys(file);
+            if (!OtworzKosztorys(file))
+                OtworzKosztorys(null);
         }
 
         private void onMainWindow_Shown(object sender, EventArgs e)
@@ -214,17 +215,27 @@ namespace RalvaVia
 
         /// <summary>
         /// Otwiera kosztorys z pliku, a bez pliku nowy kosztorys z pustego kosztorysu w folderze Data
-        /// programu, i buduje jego strony.
+        /// programu, i buduje jego strony. Gdy otwarcie się nie uda, błąd jest pokazany, a otwarty
+        /// kosztorys zostaje; zwraca, czy się udało.
         /// </summary>
-        private void OtworzKosztorys(string plik)
+        internal bool OtworzKosztorys(string plik)
         {
-            string poprzedni = plikRoboczy;
-            plikRoboczy = Path.Combine(Path.GetTempPath(), "RalvaVia_" + Guid.NewGuid().ToString("N") + ".kos");
-            File.Copy(plik ?? Program.ProgramPath + "\\Data\\pusty.kos", plikRoboczy);
-            kosztorys = new ClassKosztorys(plikRoboczy);
+            string nowyPlikRoboczy = Path.Combine(Path.GetTempPath(), "RalvaVia_" + Guid.NewGuid().ToString("N") + ".kos");
+            try
+            {
+                File.Copy(plik ?? Program.ProgramPath + "\\Data\\pusty.kos", nowyPlikRoboczy);
+                kosztorys = new ClassKosztorys(nowyPlikRoboczy);
+            }
+            catch (Exception ex)
+            {
+                File.Delete(nowyPlikRoboczy);
+                Logger.LogAndDisplayError(ex);
+                return false;
+            }
+            if (plikRoboczy != null)
+                File.Delete(plikRoboczy);
+            plikRoboczy = nowyPlikRoboczy;
             plikKosztorysu = plik;
-            if (poprzedni != null)
-                File.Delete(poprzedni);
 
             formObmiar = new FormObmiar(kosztorys.Obmiary, kosztorys.Narzuty);
             formWyniki = new FormWyniki(kosztorys.Obmiary, kosztorys.Narzuty);
@@ -238,6 +249,7 @@ namespace RalvaVia
             PokazStrone(tabZestawienieR, formZestawienieR);
             PokazStrone(tabZestawienieM, formZestawienieM);
             PokazStrone(tabZestawienieS, formZestawienieS);
+            return true;
         }
 
         private static void PokazStrone(TabPage strona, Control zawartosc)
@@ -267,15 +279,29 @@ namespace RalvaVia
         /// <summary>
         /// Każda pokazana już strona, która ma zmiany do zapisania, zapisuje je w kopii roboczej (strona
         /// niepokazana nie wczytała danych, więc nie ma zmian), a kopia jest kopiowana do pliku
-        /// kosztorysu.
+        /// kosztorysu; bez pliku zmiany idą tylko do kopii roboczej. Błąd zapisu jest pokazany, a
+        /// kosztorys zostaje otwarty; zwraca, czy się udało.
         /// </summary>
-        private void Zapisz()
+        private bool Zapisz(string plik)
         {
-            foreach (TabPage strona in tabControl1.TabPages)
-                foreach (Control zawartosc in strona.Controls)
-                    if (zawartosc is ICanSaveChanges && zawartosc.Created)
-                        ((ICanSaveChanges)zawartosc).SaveChanges();
-            File.Copy(plikRoboczy, plikKosztorysu, true);
+            try
+            {
+                foreach (TabPage strona in tabControl1.TabPages)
+                    foreach (Control zawartosc in strona.Controls)
+                        if (zawartosc is ICanSaveChanges && zawartosc.Created)
+                            ((ICanSaveChanges)zawartosc).SaveChanges();
+                if (plik != null)
+                {
+                    File.Copy(plikRoboczy, plik, true);
+                    plikKosztorysu = plik;
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Logger.LogAndDisplayError(ex);
+                return false;
+            }
         }
 
         /// <summary>
@@ -283,8 +309,7 @@ namespace RalvaVia
         /// </summary>
         internal void ZapiszJako(string plik)
         {
-            plikKosztorysu = plik;
-            Zapisz();
+            Zapisz(plik);
         }
 
         private string WybierzPlik(FileDialog okno)
@@ -313,7 +338,7 @@ namespace RalvaVia
             if (plikKosztorysu == null)
                 onMenuZapiszJako_Click(sender, e);
             else
-                Zapisz();
+                Zapisz(plikKosztorysu);
         }
 
         private void onMenuZapiszJako_Click(object sender, EventArgs e)
@@ -339,9 +364,13 @@ namespace RalvaVia
             }
         }
 
+        /// <summary>
+        /// Wydruk pokazuje to, co strony: ich zmiany idą najpierw do kopii roboczej.
+        /// </summary>
         private void onMenuDrukuj_Click(object sender, EventArgs e)
         {
-            new FormPrintOptions(kosztorys).ShowDialog(this);
+            if (Zapisz(null))
+                new FormPrintOptions(kosztorys).ShowDialog(this);
         }
 
         private void onMenuKatalog_Click(object sender, EventArgs e)
