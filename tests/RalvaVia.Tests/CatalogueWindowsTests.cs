@@ -28,18 +28,34 @@ namespace RalvaVia.Tests
         }
 
         [Fact]
-        public void PriceListRowEditedAndSavedComesBack()
+        public void PriceListRowEditedAndSavedComesBackAnInvalidPriceIsRefusedAndReopeningAddsNoBlankRow()
         {
             TestProgram.FreshData();
+            // Opened twice as the work-items page opens it.
             using (FormCennik cennik = new FormCennik())
             {
-                cennik.Show();
-                Application.DoEvents();
                 DataGridView lista = Windows.Find<DataGridView>(cennik, "DgvCennik");
-                Edit(lista, Row(lista, "nazwaDataGridViewTextBoxColumn", "Piasek"), "cenaDataGridViewTextBoxColumn", 99.5m);
-                Windows.AnswerMessageBox(() => Windows.Click(cennik, "ButtonSave"));
+                Windows.Answer<FormCennik>(() => cennik.ShowDialog(), okno =>
+                {
+                    Edit(lista, Row(lista, "nazwaDataGridViewTextBoxColumn", "Piasek"), "cenaDataGridViewTextBoxColumn", 99.5m);
+                    DataGridViewRow kabel = Row(lista, "nazwaDataGridViewTextBoxColumn", "Kabel YKY 5x10");
+                    lista.CurrentCell = kabel.Cells["cenaDataGridViewTextBoxColumn"];
+                    lista.BeginEdit(true);
+                    lista.EditingControl.Text = "abc";
+                    lista.EndEdit();
+                    Assert.Equal(38.9m, kabel.Cells["cenaDataGridViewTextBoxColumn"].Value);
+                    Windows.AnswerMessageBox(() => Windows.Click(cennik, "ButtonSave"));
+                });
+                Windows.Answer<FormCennik>(() => cennik.ShowDialog(), okno =>
+                {
+                    Assert.Equal(15, lista.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                    Windows.AnswerMessageBox(() => Windows.Click(cennik, "ButtonSave"));
+                });
             }
             Assert.Equal(99.5m, new ClassCennik().GetPriceFor("Piasek"));
+            CennikDataSet zapisany = new CennikDataSet();
+            new RalvaVia.DB.Cennik.CennikDataSetTableAdapters.PricelistTableAdapter().Fill(zapisany.Pricelist);
+            Assert.Equal(15, zapisany.Pricelist.Rows.Count);
         }
 
         [Fact]

@@ -156,9 +156,12 @@ namespace RalvaVia.Tests
                 Windows.Click(window, "ButtonDelete2");
                 Assert.Equal(3, gniazdo.Pozycje.Count);
 
-                SelectRow(obmiary, 1);
+                // Delete removes the item just moved, the one row selected.
+                SelectRow(obmiary, 0);
+                Windows.Click(window, "ButtonMoveDown");
+                Assert.Single(obmiary.SelectedRows.Cast<DataGridViewRow>());
                 Windows.Click(window, "ButtonDelete");
-                Assert.Equal(new[] { "0201-01" }, kosztorys.Obmiary.Obmiary.Select(o => o.IdKat));
+                Assert.Equal(new[] { "0101-01" }, kosztorys.Obmiary.Obmiary.Select(o => o.IdKat));
             }
         }
 
@@ -168,11 +171,16 @@ namespace RalvaVia.Tests
             TestProgram.Start();
             ClassObmiary obmiary = new ClassObmiary();
             obmiary.Obmiary.Add(new ClassObmiar(new RalvaVia.DB.ClassKatalog(false).GetCategoryByID("0102-01")));
-            using (FormZestawienie zestawienie = new FormZestawienie(obmiary, ClassRMSConstants.S))
+            FormZestawienie zestawienie = new FormZestawienie(obmiary, ClassRMSConstants.S);
+            using (Form window = Windows.Host(zestawienie))
             {
-                DataGridView grid = Windows.Find<DataGridView>(zestawienie, "DgvZestawienie");
+                // As the main window does when the page is shown.
+                zestawienie.BindDgv(obmiary, ClassRMSConstants.S);
+                DataGridView grid = Windows.Find<DataGridView>(window, "DgvZestawienie");
                 Assert.Equal(new[] { "Koparka 0,25 m3", "Samochód dostawczy do 0,9 t" },
                     grid.Rows.Cast<DataGridViewRow>().Select(r => ((ClassPozycja)r.DataBoundItem).Nazwa));
+                // Every column shows within the grid.
+                Assert.InRange((grid.RowHeadersVisible ? grid.RowHeadersWidth : 0) + grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width), 0, grid.ClientSize.Width);
             }
         }
     }

@@ -72,13 +72,13 @@ namespace RalvaVia.Forms
         /// <summary>
         /// Handles values the grid cannot show. Lowercase "r", "m" and "s" are uppercased. An
         /// unknown value in a combo column is added to that column's items so the cell becomes
-        /// valid. Anything else is logged and the cell is cleared.
+        /// valid. Anything else is logged and refused: the cell keeps its earlier value.
         /// </summary>
         private void DataGridViewCennik_DataError(object sender, DataGridViewDataErrorEventArgs e)
 
         {
 
-            var errorCell = this.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+            var errorCell = Convert.ToString(this.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
 
 
 
@@ -106,7 +106,7 @@ namespace RalvaVia.Forms
 
                 Logger.LogError("Invalid DataGridViewCennik cell value: " + errorCell + ". Row: " + e.RowIndex + " Column: " + e.ColumnIndex);
 
-                this.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = string.Empty;
+                this.CancelEdit();
 
             }
 

@@ -82,7 +82,7 @@ namespace RalvaVia.Forms
 
         private void onDgvPositions_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            string text = DgvPositions.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+            string text = Convert.ToString(DgvPositions.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             // Lower-case r, m or s is upper-cased to match the RMS combo items R, M and S.
             if (text == "r" || text == "m" || text == "s")
             {
@@ -94,14 +94,14 @@ namespace RalvaVia.Forms
             }
             else
             {
-                // Values that fail in a plain text column are replaced with an empty string.
-                DgvPositions.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = String.Empty;
+                // Values that fail in a plain text column are refused: the cell keeps its earlier value.
+                DgvPositions.CancelEdit();
             }
         }
 
         private void onDgvKatalogCategories_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            string text = DgvKatalogCategories.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+            string text = Convert.ToString(DgvKatalogCategories.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
 
             if (DgvKatalogCategories.Columns[e.ColumnIndex] is ComponentFactory.Krypton.Toolkit.KryptonDataGridViewComboBoxColumn)
             {
@@ -109,7 +109,7 @@ namespace RalvaVia.Forms
             }
             else
             {
-                DgvKatalogCategories.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = String.Empty;
+                DgvKatalogCategories.CancelEdit();
             }
         }
 

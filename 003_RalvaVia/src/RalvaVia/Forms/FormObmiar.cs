@@ -145,7 +145,18 @@ namespace RalvaVia.Forms
       bs.Add(args.obmiar);
       
       // select added row
-      dgvObmiar.Rows[dgvObmiar.Rows.Count - 1].Selected = true;
+      SelectDgvObmiarRow(dgvObmiar.Rows.Count - 1);
+    }
+
+    /// <summary>
+    /// The row becomes the current item of bs, which Delete and the lower grid follow, and the
+    /// only selected row (Mono keeps the earlier selection although MultiSelect is false).
+    /// </summary>
+    private void SelectDgvObmiarRow(int index)
+    {
+      bs.Position = index;
+      dgvObmiar.ClearSelection();
+      dgvObmiar.Rows[index].Selected = true;
     }
 
     /// <summary>
@@ -287,7 +298,8 @@ namespace RalvaVia.Forms
       if( dgvObmiar.SelectedRows.Count > 0 )
       {
         // The index is read before removal, and reinsertion at index minus one swaps the item with
-        // the one above, so row 3 goes to 2. Selection is set again because the removal moves it.
+        // the one above, so row 3 goes to 2. Selection and the current item are set again because
+        // the removal moves them.
         int currIndex = bs.IndexOf(dgvObmiar.SelectedRows[0].DataBoundItem);
         if( currIndex > 0 )
         {
@@ -295,7 +307,7 @@ namespace RalvaVia.Forms
           bs.Remove(item);
           bs.Insert(currIndex - 1, item);
 
-          dgvObmiar.Rows[currIndex - 1].Selected = true;
+          SelectDgvObmiarRow(currIndex - 1);
         }
       }
       dataChanged = true;
@@ -312,7 +324,7 @@ namespace RalvaVia.Forms
           bs.Remove(item);
           bs.Insert(currIndex + 1, item);
 
-          dgvObmiar.Rows[currIndex + 1].Selected = true;
+          SelectDgvObmiarRow(currIndex + 1);
         }
       }
       dataChanged = true;
