@@ -33,17 +33,22 @@ namespace RalvaVia.Tests
                 Application.DoEvents();
                 Windows.Answer<FormImportPe5>(() => ImportCommand(window), import =>
                 {
-                    // Type 9 (TableR07) is mapped in the dialog: its category cell opens the catalogue.
+                    // Type 9 (TableR07) is mapped in the dialog: its category cell opens the catalogue,
+                    // and a second cell opens it again.
                     DataGridView relations = Windows.Find<DataGridView>(import, "DgvRelations");
-                    relations.CurrentCell = relations.Rows[5].Cells[2];
-                    typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(relations,
-                        new object[] { new DataGridViewCellMouseEventArgs(2, 5, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
-                    FormKatalog katalog = Application.OpenForms.OfType<FormKatalog>().Last(f => f.Visible);
-                    TreeView tree = Windows.Find<TreeView>(katalog, "treeViewCatalog");
-                    tree.SelectedNode = tree.Nodes[3];
-                    tree.SelectedNode = tree.Nodes[3].Nodes[2];
-                    Windows.Click(katalog, "ButtonAdd");
-                    katalog.Close();
+                    foreach (int row in new[] { 6, 5 })
+                    {
+                        relations.CurrentCell = relations.Rows[row].Cells[2];
+                        typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(relations,
+                            new object[] { new DataGridViewCellMouseEventArgs(2, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+                        FormKatalog katalog = Application.OpenForms.OfType<FormKatalog>().Last(f => f.Visible);
+                        TreeView tree = Windows.Find<TreeView>(katalog, "treeViewCatalog");
+                        tree.SelectedNode = tree.Nodes[3];
+                        tree.SelectedNode = tree.Nodes[3].Nodes[2];
+                        Windows.Click(katalog, "ButtonAdd");
+                        katalog.Close();
+                    }
+                    Assert.Equal(relations.Rows[5].Cells[2].Value, relations.Rows[6].Cells[2].Value);
 
                     Windows.Find<TextBox>(import, "TextBoxFilePath").Text = protocol;
                     Windows.Click(import, "ButtonOk");

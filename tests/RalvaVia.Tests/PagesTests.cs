@@ -35,13 +35,28 @@ namespace RalvaVia.Tests
                 MouseClick(wykonawca);
                 Windows.Answer<FormDict>(() => Windows.Click(window, "ButtonDictionaries"), dictionary =>
                 {
+                    TextBox fraza = Windows.Find<TextBox>(dictionary, "TextBoxItem");
+                    ListBox frazy = Windows.Find<ListBox>(dictionary, "ListBoxItems");
                     Windows.Click(dictionary, "ButtonAdd");
-                    Windows.Find<TextBox>(dictionary, "TextBoxItem").Text = "Elektro Sp. z o.o.\r\nul. Długa 1";
+                    fraza.Text = "Alfa";
+                    Windows.Click(dictionary, "ButtonAdd");
+                    fraza.Text = "Elektro Sp. z o.o.\r\nul. Długa 1";
+                    // Each phrase keeps its own text when another is picked.
+                    frazy.SelectedIndex = 0;
+                    Assert.Equal("Alfa", fraza.Text);
+                    frazy.SelectedIndex = 1;
                     Windows.Click(dictionary, "ButtonOK");
                 });
                 Assert.Equal("Elektro Sp. z o.o.\r\nul. Długa 1", wykonawca.Text);
                 Assert.Equal("Szkoła", Windows.Find<TextBox>(window, "textBoxObiekt").Text);
-                Assert.Single(Settings.Default.Slowniki);
+                Assert.Equal(new[] { "Alfa", "Elektro Sp. z o.o.\r\nul. Długa 1" }, Settings.Default.Slowniki.Cast<string>());
+
+                // The multi-line boxes take three lines, with Mono's line breaks too.
+                TextBox uwagi = Windows.Find<TextBox>(window, "textBoxUwagi");
+                uwagi.Text = "a\nb\nc";
+                KeyEventArgs enter = new KeyEventArgs(Keys.Enter);
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uwagi, new object[] { enter });
+                Assert.True(enter.SuppressKeyPress);
 
                 string picture = Pe5Protocol.TempPath("logo.png");
                 using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(40, 20))

@@ -137,6 +137,7 @@ namespace RalvaVia.Faktura
             // 
             this.textBoxSprzedawca.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.classDaneFakturyBindingSource, "Sprzedawca", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textBoxSprzedawca.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxSprzedawca.AcceptsReturn = true;
             this.textBoxSprzedawca.Multiline = true;
             this.textBoxSprzedawca.Name = "textBoxSprzedawca";
             // 
@@ -144,6 +145,7 @@ namespace RalvaVia.Faktura
             // 
             this.textBoxNabywca.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.classDaneFakturyBindingSource, "Nabywca", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textBoxNabywca.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxNabywca.AcceptsReturn = true;
             this.textBoxNabywca.Multiline = true;
             this.textBoxNabywca.Name = "textBoxNabywca";
             // 

@@ -180,7 +180,7 @@ namespace RalvaVia.Forms
         #region Key Down Event for avoid more that 2 enter
         /// <summary>
         /// Limits typed input to three lines. Enter is swallowed once the text already holds two
-        /// '\r'. For example, "a\r\nb\r\nc" has two, so a further Enter is suppressed, while
+        /// '\n'. For example, "a\r\nb\r\nc" has two, so a further Enter is suppressed, while
         /// "a\r\nb" has one, so Enter passes. Only the Enter key is checked here.
         /// </summary>
         void textBoxObiekt_KeyDown(object sender, KeyEventArgs e)
@@ -189,10 +189,10 @@ namespace RalvaVia.Forms
             {
                 List<char> choars = new List<char>(textBoxObiekt.Text.ToString().ToCharArray());
                 // Use a lambda expression to count Enter
-                int findEnterCount = choars.FindAll(znak => znak == '\r').Count;
+                int findEnterCount = choars.FindAll(znak => znak == '\n').Count;
 
-                // Counting '\r' alone is enough because a multi-line TextBox stores each typed
-                // break as "\r\n".
+                // Each line break holds one '\n': a multi-line TextBox stores a typed break as
+                // "\r\n" on Windows and as "\n" on Mono.
                 if (findEnterCount > 1)
                     e.SuppressKeyPress = true;
             }
@@ -207,7 +207,7 @@ namespace RalvaVia.Forms
             {
                 List<char> choars = new List<char>(textBoxWlascieciel.Text.ToString().ToCharArray());
                 // Use a lambda expression to count Enter
-                int findEnterCount = choars.FindAll(znak => znak == '\r').Count;
+                int findEnterCount = choars.FindAll(znak => znak == '\n').Count;
 
                 if (findEnterCount > 1)
                     e.SuppressKeyPress = true;
@@ -223,7 +223,7 @@ namespace RalvaVia.Forms
             {
                 List<char> choars = new List<char>(textBoxZamawiajacy.Text.ToString().ToCharArray());
                 // Use a lambda expression to count Enter
-                int findEnterCount = choars.FindAll(znak => znak == '\r').Count;
+                int findEnterCount = choars.FindAll(znak => znak == '\n').Count;
 
                 if (findEnterCount > 1)
                     e.SuppressKeyPress = true;
@@ -239,7 +239,7 @@ namespace RalvaVia.Forms
             {
                 List<char> choars = new List<char>(textBoxWykonawca.Text.ToString().ToCharArray());
                 // Use a lambda expression to count Enter
-                int findEnterCount = choars.FindAll(znak => znak == '\r').Count;
+                int findEnterCount = choars.FindAll(znak => znak == '\n').Count;
 
                 if (findEnterCount > 1)
                     e.SuppressKeyPress = true;
@@ -255,7 +255,7 @@ namespace RalvaVia.Forms
             {
                 List<char> choars = new List<char>(textBoxUwagi.Text.ToString().ToCharArray());
                 // Use a lambda expression to count Enter
-                int findEnterCount = choars.FindAll(znak => znak == '\r').Count;
+                int findEnterCount = choars.FindAll(znak => znak == '\n').Count;
 
                 if (findEnterCount > 1)
                     e.SuppressKeyPress = true;

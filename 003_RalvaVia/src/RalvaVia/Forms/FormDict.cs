@@ -28,10 +28,12 @@ namespace RalvaVia.Forms
 
 			// zape³nienie obiektu items pozycjami ze s³ownika
 			this.items = new ClassDictItems(Settings.Default.Slowniki);
-			// Setting DataSource selects the first item and fires SelectedIndexChanged, so the
-			// text box is bound before the dialog shows.
+			// Setting DataSource selects the first item.
 			this.ListBoxItems.DataSource = items.Items;
 			this.ListBoxItems.DisplayMember = "Name";
+			// Bound to the same list, the text box shows and edits the Contents of the item
+			// selected in the list, which ToStringCollection later saves.
+			this.TextBoxItem.DataBindings.Add("Text", items.Items, "Contents", false, DataSourceUpdateMode.OnPropertyChanged);
 		}
 
 		#endregion
@@ -44,16 +46,9 @@ namespace RalvaVia.Forms
 			DictItem item = (DictItem)this.ListBoxItems.SelectedItem;
 
 			this.items.RemoveItem(item);
-		}
-
-		private void ListBoxItems_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			// A control takes only one binding per property, so a second "Text" binding without
-			// Clear throws ArgumentException.
-			this.TextBoxItem.DataBindings.Clear();
-			// Edits in the text box are written back to the selected item's Contents, which
-			// ToStringCollection later saves.
-			this.TextBoxItem.DataBindings.Add("Text", this.ListBoxItems.SelectedItem, "Contents");
+			// Mono's binding leaves the last removed phrase in the text box when the list empties.
+			if (this.items.Items.Count == 0)
+				this.TextBoxItem.Text = string.Empty;
 		}
 
 		private void ButtonOK_Click(object sender, EventArgs e)
@@ -78,9 +73,8 @@ namespace RalvaVia.Forms
 		{
 			// dodanie nowej pozycji do listy pozycji
 			DictItem item = new DictItem(" ");
-			// Selecting the new item rebinds the text box to it through
-			// ListBoxItems_SelectedIndexChanged, and Focus lets typing go straight into its
-			// Contents.
+			// Selecting the new item shows it in the text box, and Focus lets typing go straight
+			// into its Contents.
 			this.items.Items.Add(item);
 
 			// ustawienie dodanej pozycji jako aktualnie wybranej
@@ -186,7 +180,6 @@ namespace RalvaVia.Forms
 			this.ListBoxItems.Name = "ListBoxItems";
 			this.ListBoxItems.Size = new System.Drawing.Size(128, 285);
 			this.ListBoxItems.TabIndex = 1;
-			this.ListBoxItems.SelectedIndexChanged += new System.EventHandler(this.ListBoxItems_SelectedIndexChanged);
 			// 
 			// ButtonRemove
 			// 

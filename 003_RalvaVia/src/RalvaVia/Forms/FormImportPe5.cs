@@ -87,7 +87,8 @@ namespace RalvaVia.Forms
 			if(e.ColumnIndex == 2)
 			{
 				// Only one catalogue window at a time; a new one opens only after
-				// onKtlg_FormClosed has marked the previous one closed.
+				// onKtlg_FormClosed has marked the previous one closed. FormKatalog hides instead
+				// of closing, so the hidden one is shown again.
 				if(this.ktlg == null || this.katalogIsClosed )
 				{
 					this.Cursor = Cursors.WaitCursor;
@@ -98,6 +99,8 @@ namespace RalvaVia.Forms
 					this.katalogIsClosed = false;
 					this.Cursor = Cursors.Default;
 				}
+				else
+					this.ktlg.Show();
 			}
 		}
 
