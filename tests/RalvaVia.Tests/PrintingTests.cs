@@ -1,7 +1,11 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using RalvaVia.BusinessObjects;
 using RalvaVia.DB;
@@ -67,6 +71,57 @@ namespace RalvaVia.Tests
             int wszystkie = Pages(Previewed(new FormPrintOptions(kosztorys)));
             // 40 work items take several estimate pages besides the summaries.
             Assert.True(wszystkie > informacjeISuma + 4, wszystkie.ToString());
+        }
+
+        /// <summary>
+        /// Presses the print button of the preview the print options window shows, and gives back
+        /// the text of the PDF that the printer (CUPS' PDF queue, see README) writes, pages parted
+        /// by form feeds.
+        /// </summary>
+        static string Printed(FormPrintOptions options)
+        {
+            string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            using (options)
+            {
+                options.Show();
+                Windows.Answer<PrintPreviewDialog>(() => Windows.Click(options, "ButtonPrint"), dialog =>
+                {
+                    ToolBar pasek = dialog.Controls.OfType<ToolBar>().Single();
+                    ToolBarButton drukuj = pasek.Buttons.Cast<ToolBarButton>().Single(b => 0.Equals(b.Tag));
+                    typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pasek, new object[] { new ToolBarButtonClickEventArgs(drukuj) });
+                });
+            }
+            string pdf = null;
+            long size = -1;
+            for (int i = 0; i < 300; i++)
+            {
+                Thread.Sleep(100);
+                pdf = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").FirstOrDefault(f => File.GetLastWriteTime(f) >= start) : null;
+                if (pdf != null && new FileInfo(pdf).Length == size)
+                    break;
+                size = pdf == null ? -1 : new FileInfo(pdf).Length;
+            }
+            Assert.True(pdf != null, "nothing was printed");
+            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+            string text = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            return text;
+        }
+
+        [Fact]
+        public void ThePreviewsPrintButtonPrintsThePagesWithTheirText()
+        {
+            TestProgram.FreshData();
+            Unregistered();
+            ClassKosztorys kosztorys = new ClassKosztorys(TestProgram.NewEstimateFile());
+            kosztorys.DaneOgolne.Nazwa = "Hala magazynowa";
+            kosztorys.Obmiary.Obmiary.Add(new ClassObmiar(new ClassKatalog(false).GetCategoryByID("0102-01")));
+
+            string text = Printed(new FormPrintOptions(kosztorys));
+            Assert.Equal(Pages(Previewed(new FormPrintOptions(kosztorys))), text.Count(c => c == '\f'));
+            foreach (string expected in new[] { "Hala magazynowa", "Koparka 0,25 m3", "Kabel YKY 5x10 mm2 w rowie kablowym", "Podsumowanie kosztorysu", "DEMO" })
+                Assert.Contains(expected, text);
         }
 
         [Fact]

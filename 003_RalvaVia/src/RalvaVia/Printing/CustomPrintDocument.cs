@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Drawing.Text;
@@ -139,6 +140,8 @@ namespace RalvaVia.Printing
         /// </summary>
         internal void PrintDemo()
         {
+            // Mono keeps one Graphics for all printed pages, so the turn is undone at the end.
+            GraphicsState stan = PrintInstruction.printPageEvtArgs.Graphics.Save();
             PrintInstruction.printPageEvtArgs.Graphics.TranslateTransform(
           PrintInstruction.printPageEvtArgs.PageBounds.Left, PrintInstruction.printPageEvtArgs.PageBounds.Bottom);
         
@@ -147,10 +150,11 @@ namespace RalvaVia.Printing
             PrintInstruction.printPageEvtArgs.Graphics.RotateTransform((Convert.ToInt32(Math.Atan2(-PrintInstruction.printPageEvtArgs.PageBounds.Height,
                 PrintInstruction.printPageEvtArgs.PageBounds.Width) * (180 / Math.PI))));
               
-            PrintInstruction.printPageEvtArgs.Graphics.DrawString(Registration.UserName, 
+            PrintInstruction.DrawString(Registration.UserName, 
                 new Font("Arial", 200, FontStyle.Bold),
                 new SolidBrush(Color.FromArgb(100, Color.Black)),
-                new PointF(250, -150));
+                new RectangleF(250, -150, 0, 0), StringFormat.GenericDefault);
+            PrintInstruction.printPageEvtArgs.Graphics.Restore(stan);
         }
 
         protected override void Dispose(bool disposing)

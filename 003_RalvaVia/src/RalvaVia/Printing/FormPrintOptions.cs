@@ -1,5 +1,6 @@
 using System;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using RalvaVia.BusinessObjects;
 using RalvaVia.Faktura;
@@ -70,6 +71,18 @@ namespace RalvaVia.Printing
             PrintInstruction.printParameters=printReportParameters;
             printPreviewDialog.Document = new PrintReport(printReportParameters, kosztorys);
             printPreviewDialog.WindowState = FormWindowState.Maximized;
+            // A Mono difference: the print button (Tag 0) of Mono's preview tool bar only writes to
+            // the console, and the preview leaves its own print controller on the document; here
+            // the button prints the previewed document on the chosen printer, as on Windows.
+            foreach (ToolBar pasek in printPreviewDialog.Controls.OfType<ToolBar>())
+                pasek.ButtonClick += delegate(object nadawca, ToolBarButtonClickEventArgs przycisk)
+                {
+                    if (0.Equals(przycisk.Button.Tag))
+                    {
+                        printPreviewDialog.Document.PrintController = new StandardPrintController();
+                        printPreviewDialog.Document.Print();
+                    }
+                };
             // The options form is hidden while the modal preview runs and closes once the preview
             // is dismissed.
             Hide();

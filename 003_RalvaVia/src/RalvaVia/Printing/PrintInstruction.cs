@@ -50,6 +50,32 @@ namespace RalvaVia.Printing
         internal enum BorderType { Empty, Soft, Normal, Telbetor3D }
 
         /// <summary>
+        /// True while Mono prints a document on the printer rather than previewing it.
+        /// </summary>
+        internal static bool naDrukarce;
+
+        /// <summary>
+        /// Rysuje tekst w obszarze. A Mono difference: on a printer's page Mono places and sizes
+        /// text in points (1/72 inch) where the page's units are 1/100 inch, and clips away text
+        /// drawn in a layout rectangle; there the text is scaled back and drawn unclipped (the
+        /// areas are measured to hold it).
+        /// </summary>
+        internal static void DrawString(string text, Drawing.Font font, Drawing.Brush brush, Drawing.RectangleF area, Drawing.StringFormat format)
+        {
+            if (!naDrukarce)
+            {
+                printPageEvtArgs.Graphics.DrawString(text, font, brush, area, format);
+                return;
+            }
+            Drawing.StringFormat bezObcinania = new Drawing.StringFormat(format);
+            bezObcinania.FormatFlags |= Drawing.StringFormatFlags.NoClip;
+            Drawing.Drawing2D.GraphicsState stan = printPageEvtArgs.Graphics.Save();
+            printPageEvtArgs.Graphics.ScaleTransform(72f / 100f, 72f / 100f);
+            printPageEvtArgs.Graphics.DrawString(text, font, brush, area, bezObcinania);
+            printPageEvtArgs.Graphics.Restore(stan);
+        }
+
+        /// <summary>
         /// Mierzy rozmiar tekstu przy rozdzielczosci 100 dpi
         /// </summary>
         internal static Drawing.SizeF TextSize(string text, Drawing.Font czcionak, Drawing.SizeF boxSize, Drawing.StringFormat format)
@@ -96,14 +122,14 @@ namespace RalvaVia.Printing
                                                                    printArea.Bottom, numberRectSize.Width, Printing.PrintingTools.ConvertToPixelY(FootHeight));
             Drawing.StringFormat numberFormat = new Drawing.StringFormat();
             numberFormat.Alignment = Drawing.StringAlignment.Far;
-            printPageEvtArgs.Graphics.DrawString(pageNumber, FooterFont, new Drawing.SolidBrush(Drawing.Color.Black), numberRect, numberFormat);
+            DrawString(pageNumber, FooterFont, new Drawing.SolidBrush(Drawing.Color.Black), numberRect, numberFormat);
             numberRect = new Drawing.RectangleF(printArea.X,
                                                                    printArea.Bottom, printArea.Width - numberRectSize.Width - 20, Printing.PrintingTools.ConvertToPixelY(FootHeight));
             numberFormat.Alignment = Drawing.StringAlignment.Near;
 
             // Line breaks in the address are replaced with spaces so the footer stays on one line
             // in its single-line band.
-            printPageEvtArgs.Graphics.DrawString(Application.ProductName + " v" + Application.ProductVersion + " - " + Program.Lang.ReadString("Print", "RegisterFor", "RegisteFor") + " " + Registration.UserName + "; " +
+            DrawString(Application.ProductName + " v" + Application.ProductVersion + " - " + Program.Lang.ReadString("Print", "RegisterFor", "RegisteFor") + " " + Registration.UserName + "; " +
                                                                                         Registration.Address.Replace("\n", " ") + "; " +
                                                                                         Registration.PhoneNumber + "; " +
                                                                                         Registration.Mail, FooterFont, new Drawing.SolidBrush(Drawing.Color.DarkGray), numberRect, numberFormat);
@@ -291,7 +317,7 @@ namespace RalvaVia.Printing
                 Drawing.RectangleF area = new Drawing.RectangleF(startX, y, width, height);
                 Drawing.SolidBrush myBrush = new Drawing.SolidBrush(backgroundColor);
                 printPageEvtArgs.Graphics.FillRectangle(myBrush, area);
-                printPageEvtArgs.Graphics.DrawString(parameters[a].text, parameters[a].font, new Drawing.SolidBrush(parameters[a].color), area, parameters[a].format);
+                DrawString(parameters[a].text, parameters[a].font, new Drawing.SolidBrush(parameters[a].color), area, parameters[a].format);
                 y += height;
             }
             // Adds the bottom padding; y already includes the top padding.
@@ -430,7 +456,7 @@ namespace RalvaVia.Printing
             printArea.Height -= (padding * 2);
             printArea.Width -= (padding * 2);
             //rysowanie ³añcucha
-            printPageEvtArgs.Graphics.DrawString(textStyle.text, textStyle.font, new Drawing.SolidBrush(textStyle.color), printArea, textStyle.format);
+            DrawString(textStyle.text, textStyle.font, new Drawing.SolidBrush(textStyle.color), printArea, textStyle.format);
             // Bottom of the inner area, which is padding above the outer rectangle's bottom.
             return printArea.Bottom;
         }
@@ -456,14 +482,14 @@ namespace RalvaVia.Printing
 
             area = new Drawing.RectangleF(startX, startY, SizeLable.Width, SizeLable.Height);
 
-            printPageEvtArgs.Graphics.DrawString(label.text, label.font, new Drawing.SolidBrush(label.color), area, label.format);
+            DrawString(label.text, label.font, new Drawing.SolidBrush(label.color), area, label.format);
             #endregion
 
             #region Wypisywanie wartoœci
             //Wypisuje wartoœc
             area = new Drawing.RectangleF(startX + SizeLable.Width, startY, SizeValue.Width, SizeValue.Height);
 
-            printPageEvtArgs.Graphics.DrawString(text.text, text.font, new Drawing.SolidBrush(text.color), area, text.format);
+            DrawString(text.text, text.font, new Drawing.SolidBrush(text.color), area, text.format);
             #endregion
             //Rysuje ramkê
             PrintBorder(new Drawing.RectangleF(startX, startY, SizeRequired.Width, SizeRequired.Height), style);
@@ -494,7 +520,7 @@ namespace RalvaVia.Printing
 
             Drawing.RectangleF area = new Drawing.RectangleF(startX, startY, SizeLable.Width, SizeLable.Height);
             printPageEvtArgs.Graphics.FillRectangle(new Drawing.SolidBrush(backColor), area);
-            printPageEvtArgs.Graphics.DrawString(label.text, label.font, new Drawing.SolidBrush(label.color), area, label.format);
+            DrawString(label.text, label.font, new Drawing.SolidBrush(label.color), area, label.format);
             PrintBorder(new Drawing.RectangleF(startX, startY, SizeLable.Width, SizeLable.Height), style);
             return startY + SizeLable.Height;
 
@@ -568,7 +594,7 @@ namespace RalvaVia.Printing
                     }
                 }
 
-                printPageEvtArgs.Graphics.DrawString(textToPrint, text.font, new Drawing.SolidBrush(text.color), area, text.format);
+                DrawString(textToPrint, text.font, new Drawing.SolidBrush(text.color), area, text.format);
             }
 
             PrintBorder(new Drawing.RectangleF(startX, startY, SizeRequired.Width, SizeRequired.Height), style);
@@ -849,7 +875,7 @@ namespace RalvaVia.Printing
             {
                 float width = (float)listaKolumn[a].MinimumWidth * przelicznik;
                 Drawing.RectangleF area = new Drawing.RectangleF(XPosition, YPosition, width, headerHeight);
-                printPageEvtArgs.Graphics.DrawString(listaKolumn[a].Name, font,
+                DrawString(listaKolumn[a].Name, font,
                     new Drawing.SolidBrush(Drawing.Color.Black), area, staticTableStyle.tableHeaderFormat);
 
                 XPosition += width;
@@ -1099,7 +1125,7 @@ namespace RalvaVia.Printing
                 Drawing.RectangleF area = new Drawing.RectangleF(XPosition + xOffset, YPosition + offset.Y, columnWidth, rowHeight);
                 string text1 = texts[a].ToString();
 
-                printPageEvtArgs.Graphics.DrawString
+                DrawString
                     (
                     text1, font,
                         new Drawing.SolidBrush(staticTableStyle.tableFontColor),

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing.Printing;
 using RalvaVia.BusinessObjects;
 
@@ -99,6 +100,7 @@ namespace RalvaVia.Printing
             this.pageNumber = 1;
             this.printParameters.MoveToFirstSection();
             this.docGenerator = new PrintReportGenerator(this.kosztorys);
+            PrintInstruction.naDrukarce = !PrintController.IsPreview && Type.GetType("Mono.Runtime") != null;
         }
     }
 }
