@@ -2,6 +2,7 @@
 // columns are the Windows Forms ones; StateSelected sets the colour of selected cells.
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
@@ -10,6 +11,11 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         readonly GridStateSelected stateSelected;
         readonly Dictionary<DataGridViewColumn, DataGridViewAutoSizeColumnMode> sizedColumns = new Dictionary<DataGridViewColumn, DataGridViewAutoSizeColumnMode>();
+        static readonly FieldInfo newRowEditing = typeof(DataGridView).GetField("new_row_editing", BindingFlags.NonPublic | BindingFlags.Instance);
+        static readonly MethodInfo prepareEditingRow = typeof(DataGridView).GetMethod("PrepareEditingRow", BindingFlags.NonPublic | BindingFlags.Instance);
+        bool addingRow;
+        DataGridViewRow addedRow;
+        bool addedRowEdited;
 
         public KryptonDataGridView()
         {
@@ -17,6 +23,97 @@ namespace ComponentFactory.Krypton.Toolkit
         }
 
         public GridStateSelected StateSelected { get { return stateSelected; } }
+
+        /// <summary>
+        /// A Mono difference: when the user enters the new-row line of a bound grid, Mono adds an
+        /// item to the list, then, finding the current cell on the new-row line again, adds a
+        /// second one and leaves the first as a blank row. The first item is kept as the row the
+        /// user types into, with the new-row line after it.
+        /// </summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            CurrencyManager list = DataSource == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
+            if (addingRow)
+            {
+                KeepAddedRow(list);
+                return;
+            }
+            int count = list == null ? 0 : list.Count;
+            // While Mono binds the grid, its rows do not show the list yet, and the user adds no row.
+            if (list != null && Rows.Count != count + 1)
+                return;
+            addingRow = true;
+            try
+            {
+                base.OnUserAddedRow(e);
+            }
+            finally
+            {
+                addingRow = false;
+            }
+            if (list != null && addedRow == null && list.Count > count)
+                KeepAddedRow(list);
+        }
+
+        /// <summary>
+        /// The row of the item just added is the one the user types into; the new-row line
+        /// follows it.
+        /// </summary>
+        void KeepAddedRow(CurrencyManager list)
+        {
+            addedRow = Rows[list.Count - 1];
+            addedRowEdited = false;
+            newRowEditing.SetValue(this, false);
+            prepareEditingRow.Invoke(this, new object[] { false, false });
+            newRowEditing.SetValue(this, true);
+        }
+
+        /// <summary>
+        /// An added item that the program cancels takes its row with it.
+        /// </summary>
+        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+        {
+            base.OnRowsRemoved(e);
+            if (addedRow != null && addedRow.Index < 0)
+            {
+                addedRow = null;
+                newRowEditing.SetValue(this, false);
+            }
+        }
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            base.OnCellValueChanged(e);
+            if (addedRow != null && addedRow.Index == e.RowIndex)
+                addedRowEdited = true;
+        }
+
+        /// <summary>
+        /// When the current cell leaves the added row, the item joins the list once a value has
+        /// been typed into it, and is dropped otherwise; the grid, which Mono's grid then no longer
+        /// matches, is laid out again from the list before the cell moves on.
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (addedRow != null && rowIndex != addedRow.Index)
+            {
+                int index = addedRow.Index;
+                EndEdit();
+                addedRow = null;
+                CurrencyManager list = (CurrencyManager)BindingContext[DataSource, DataMember];
+                if (addedRowEdited)
+                    list.EndCurrentEdit();
+                else
+                {
+                    list.CancelCurrentEdit();
+                    if (rowIndex > index)
+                        rowIndex--;
+                }
+                newRowEditing.SetValue(this, false);
+                list.Refresh();
+            }
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
 
         /// <summary>
         /// A Mono difference: Mono gives a Fill column the grid's whole width less only the columns

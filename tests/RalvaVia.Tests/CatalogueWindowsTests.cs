@@ -74,6 +74,17 @@ namespace RalvaVia.Tests
                 Assert.Equal(new[] { "R", "S", "S" }, pozycje.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["rMSDataGridViewTextBoxColumn"].Value));
 
                 Edit(pozycje, pozycje.Rows[0], "normaDataGridViewTextBoxColumn", 0.75m);
+                // A position typed into the new row, column by column, joins the category.
+                int nowy = pozycje.NewRowIndex;
+                foreach (string[] wpis in new[] { new[] { "nazwaDataGridViewTextBoxColumn1", "Uchwyt" }, new[] { "normaDataGridViewTextBoxColumn", "0,5" } })
+                {
+                    pozycje.CurrentCell = pozycje.Rows[nowy].Cells[wpis[0]];
+                    pozycje.BeginEdit(true);
+                    pozycje.EditingControl.Text = wpis[1];
+                    pozycje.EndEdit();
+                }
+                pozycje.CurrentCell = pozycje.Rows[0].Cells["normaDataGridViewTextBoxColumn"];
+                Assert.Equal(nowy + 1, pozycje.NewRowIndex);
                 Windows.Click(okno, "ButtonSave");
 
                 TextBoxWithTip filter = Windows.Find<TextBoxWithTip>(okno, "textBoxFilter");
@@ -84,7 +95,10 @@ namespace RalvaVia.Tests
                     Application.DoEvents();
                 Assert.Equal("0401-05", kategorie.Rows[0].Cells["iDKatDataGridViewTextBoxColumn"].Value);
             }
-            Assert.Equal((0.75m).ToString(), new ClassKatalog(false).GetPositionsByCategoryID("0401-05")[0].Norma);
+            var zapisane = new ClassKatalog(false).GetPositionsByCategoryID("0401-05");
+            Assert.Equal((0.75m).ToString(), zapisane[0].Norma);
+            Assert.Equal(new[] { "R", "S", "S", "" }, zapisane.Select(p => p.RMS));
+            Assert.Equal((0.5m).ToString(), zapisane.Single(p => p.Name == "Uchwyt").Norma);
         }
 
         [Fact]

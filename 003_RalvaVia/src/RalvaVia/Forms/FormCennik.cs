@@ -38,9 +38,6 @@ namespace RalvaVia.Forms
 			this.DgvCennik.DataSource = null;
 			this.pricelistBindingSource.DataMember = "Pricelist";
 			this.DgvCennik.DataSource = this.pricelistBindingSource;
-			// Bound again at a later opening with its new-row line current, Mono's grid begins a new
-			// row in the binding source: it is dropped, or it would show and be saved as a blank row.
-			this.pricelistBindingSource.CancelEdit();
 		}
 
 		private void onButtonSave_Click(object sender, EventArgs e)
