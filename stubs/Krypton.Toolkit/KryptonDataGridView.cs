@@ -89,30 +89,46 @@ namespace ComponentFactory.Krypton.Toolkit
         }
 
         /// <summary>
-        /// When the current cell leaves the added row, the item joins the list once a value has
-        /// been typed into it, and is dropped otherwise; the grid, which Mono's grid then no longer
-        /// matches, is laid out again from the list before the cell moves on.
+        /// When the current cell leaves the added row, the added item is handed on.
         /// </summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             if (addedRow != null && rowIndex != addedRow.Index)
             {
                 int index = addedRow.Index;
-                EndEdit();
-                addedRow = null;
-                CurrencyManager list = (CurrencyManager)BindingContext[DataSource, DataMember];
-                if (addedRowEdited)
-                    list.EndCurrentEdit();
-                else
-                {
-                    list.CancelCurrentEdit();
-                    if (rowIndex > index)
-                        rowIndex--;
-                }
-                newRowEditing.SetValue(this, false);
-                list.Refresh();
+                if (!LeaveAddedRow() && rowIndex > index)
+                    rowIndex--;
             }
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        /// <summary>
+        /// When the grid loses the focus, the added item is handed on.
+        /// </summary>
+        protected override void OnLeave(System.EventArgs e)
+        {
+            if (addedRow != null)
+                LeaveAddedRow();
+            base.OnLeave(e);
+        }
+
+        /// <summary>
+        /// The added item joins the list once a value has been typed into it, and is dropped
+        /// otherwise; the grid, which Mono's grid then no longer matches, is laid out again from
+        /// the list. Gives back whether the item was kept.
+        /// </summary>
+        bool LeaveAddedRow()
+        {
+            EndEdit();
+            addedRow = null;
+            CurrencyManager list = (CurrencyManager)BindingContext[DataSource, DataMember];
+            if (addedRowEdited)
+                list.EndCurrentEdit();
+            else
+                list.CancelCurrentEdit();
+            newRowEditing.SetValue(this, false);
+            list.Refresh();
+            return addedRowEdited;
         }
 
         /// <summary>

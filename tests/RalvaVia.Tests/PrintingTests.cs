@@ -153,8 +153,23 @@ namespace RalvaVia.Tests
                 PozycjaFaktury pozycja = faktura.DaneFaktury.Positions.Single();
                 Assert.Equal(new object[] { "Instalacja oświetlenia", 1m, 1000m, 1000m, 8m },
                     new object[] { pozycja.Nazwa, pozycja.Ilosc, pozycja.CenaJednostkowa, pozycja.WartoscNetto, pozycja.VAT });
-                Windows.Find<TextBox>(okno, "textBoxNabywca").Text = "Gmina Nowa Wieś";
+                TextBox nabywca = Windows.Find<TextBox>(okno, "textBoxNabywca");
+                nabywca.Text = "Gmina Nowa Wieś";
                 Assert.Equal("Gmina Nowa Wieś", faktura.DaneFaktury.Nabywca);
+                // Enter starts a new line of the address instead of pressing OK.
+                Assert.True((bool)typeof(TextBox).GetMethod("IsInputKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nabywca, new object[] { Keys.Enter }));
+
+                // A position typed into the new row, column by column, joins the invoice.
+                DataGridView pozycje = Windows.Find<DataGridView>(okno, "DgvPozycje");
+                int nowy = pozycje.NewRowIndex;
+                foreach (string[] wpis in new[] { new[] { "Nazwa", "Montaż" }, new[] { "Ilosc", "2" }, new[] { "CenaJednostkowa", "100" }, new[] { "VAT", "8" } })
+                {
+                    pozycje.CurrentCell = pozycje.Rows[nowy].Cells[pozycje.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == wpis[0]).Index];
+                    pozycje.BeginEdit(true);
+                    pozycje.EditingControl.Text = wpis[1];
+                    pozycje.EndEdit();
+                }
+                pozycje.CurrentCell = pozycje.Rows[0].Cells[1];
 
                 lista.SelectedIndex = 0;
                 Windows.Click(okno, "ButtonDeleteFaktura");
@@ -167,13 +182,13 @@ namespace RalvaVia.Tests
             ClassFaktura kopia = zapisane.Faktury.Single();
             Assert.Equal("2/" + rok, kopia.NumerFaktury);
             Assert.Equal("Gmina Nowa Wieś", kopia.DaneFaktury.Nabywca);
-            Assert.Equal(1000m, kopia.DaneFaktury.Positions.Single().WartoscNetto);
+            Assert.Equal(new[] { 1000m, 200m }, kopia.DaneFaktury.Positions.Select(p => p.WartoscNetto));
             Assert.Equal("3/" + rok, zapisane.GetNextFakturaNumber(null));
 
             DataTable suma = kopia.DaneFaktury.GetPozycjaSumaTable();
-            Assert.Equal(new object[] { "8%", "1000", "80", "1080" }, suma.Rows[0].ItemArray);
-            Assert.Equal(new object[] { "Razem", "1000", "80", "1080" }, suma.Rows[1].ItemArray);
-            Assert.Equal("jeden tysiąc osiemdziesiąt zł 00/100 gr", Formatowanie.LiczbaSlownie(kopia.DaneFaktury.TotalSummBrutto, "zł", "gr"));
+            Assert.Equal(new object[] { "8%", "1200", "96", "1296" }, suma.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "Razem", "1200", "96", "1296" }, suma.Rows[1].ItemArray);
+            Assert.Equal("jeden tysiąc dwieście dziewięćdziesiąt sześć zł 00/100 gr", Formatowanie.LiczbaSlownie(kopia.DaneFaktury.TotalSummBrutto, "zł", "gr"));
             // The invoice prints alone as an original and a copy.
             Assert.Equal(2, Pages(Previewed(new FormPrintOptions(kopia))));
         }
