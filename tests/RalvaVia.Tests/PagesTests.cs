@@ -83,12 +83,20 @@ namespace RalvaVia.Tests
             ClassObmiar obmiar = new ClassObmiar(new RalvaVia.DB.ClassKatalog(false).GetCategoryByID("0301-01"));
             obmiar.Ilosc = 2;
             kosztorys.Obmiary.Obmiary.Add(obmiar);
+            // Defaults read and saved unchanged at the end of a run are still there at the next.
+            Settings.Default.Vat.ToString();
+            Settings.Default.Save();
+            Settings.Default.Reload();
             using (Form window = Windows.Host(new FormNarzuty(kosztorys.Narzuty)))
             {
                 TextBox zyskR = Windows.Find<TextBox>(window, "textBoxZyskR");
                 Assert.Equal("12", zyskR.Text);
+                Windows.Click(window, "ButtonRestoreDefaults");
+                Assert.Equal("23", Windows.Find<TextBox>(window, "textBoxVAT").Text);
                 zyskR.Text = "20";
                 Windows.AnswerMessageBox(() => Windows.Click(window, "ButtonSaveAsDefaults"));
+                Settings.Default.Save();
+                Settings.Default.Reload();
                 zyskR.Text = "5";
                 Assert.Equal(5m, kosztorys.Narzuty.Zysk.R);
                 Windows.Click(window, "ButtonRestoreDefaults");

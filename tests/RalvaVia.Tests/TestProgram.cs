@@ -33,9 +33,12 @@ namespace RalvaVia.Tests
                 File.Delete(DbConnection.PlikDanych(file).Replace('\\', '/'));
                 DbConnection.PlikDanych(file);
             }
-            // Mono resets only the settings already read, so they are read first.
-            RalvaVia.Properties.Settings.Default.Slowniki.ToString();
-            RalvaVia.Properties.Settings.Default.Reset();
+            // A new user's settings: none saved yet (Mono keeps them in a folder named after the exe).
+            string exe = Path.GetFileName(Assembly.GetEntryAssembly().Location) + "_*";
+            foreach (string company in Directory.GetDirectories(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)))
+                foreach (string folder in Directory.GetDirectories(company, exe))
+                    File.Delete(Path.Combine(folder, "user.config"));
+            RalvaVia.Properties.Settings.Default.Reload();
         }
 
         /// <summary>
