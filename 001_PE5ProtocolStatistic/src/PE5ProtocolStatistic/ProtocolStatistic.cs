@@ -19,12 +19,18 @@ namespace PE5ProtocolStatistic
             if (!File.Exists(protocolFilePath))
                 throw new FileNotFoundException();
             protokol = new classProtokol(protocolFilePath);
-            // The file is closed only after a successful open. A failed open throws without
-            // closing it.
+            // The file is closed after a successful open, even when reading it fails. A failed
+            // open throws without closing it.
             if (protokol.Open(false, false, true))
             {
-                this.ProtocolInfo = GetProtocolInformation();
-                Close();
+                try
+                {
+                    this.ProtocolInfo = GetProtocolInformation();
+                }
+                finally
+                {
+                    Close();
+                }
             }
             else
             {
@@ -33,15 +39,15 @@ namespace PE5ProtocolStatistic
         }
 
         /// <summary>
-        /// The constructor has already closed the protocol, so the GetProtocolInformation call on
-        /// the new instance runs with no open protocol.
+        /// The constructor has already read the statistics and closed the protocol, so they are
+        /// taken from the new instance.
         /// </summary>
         ProtocolInformation GetStatistic(string protocolFilePath)
         {
             try
             {
                 ProtocolStatistic ps = new ProtocolStatistic(protocolFilePath);
-                ProtocolInformation pi = ps.GetProtocolInformation();
+                ProtocolInformation pi = ps.ProtocolInfo;
                 ps.Close();
                 return pi;
             }

@@ -616,6 +616,7 @@ namespace SelraFen.Protocol
             cmd.Parameters.Add("@name", DbType.String, 255);
             cmd.Parameters["@name"].Value = tableName;
             Object obj = this.ExecuteScalar(cmd);
+            cmd.Dispose();
             
             if (obj == null) return false;
             else  if (obj.ToString() == "0") return false; else return true;
@@ -635,6 +636,7 @@ namespace SelraFen.Protocol
             SQLiteCommand cmd = new SQLiteCommand();
             cmd.CommandText = "SELECT COUNT(*) FROM `" + typ.ToString() + "` WHERE `" + scol.ColumnNameRowTyp + "` = " + ((int)rowType.DataRow).ToString() + " AND (`" + scol.ColumnTitleText + "`<>''  AND `" + scol.ColumnTitleText + "` IS NOT NULL)";
             object obj = this.ExecuteScalar(cmd);
+            cmd.Dispose();
             if (obj is Int64)
             {
                 if (((long)obj) <= 0) return;
@@ -687,6 +689,7 @@ namespace SelraFen.Protocol
 
             cmd.CommandText = "SELECT COUNT(*) FROM `" + typ.ToString() + "`  WHERE `TAB_RowTyp` = " + ((int)rowType.DataRow).ToString() + " AND (`TAB_Name`<>'' AND `TAB_Name` IS NOT NULL) AND ((`TAB_RL1L2` <> '' AND `TAB_RL1L2`IS NOT NULL) OR (`TAB_RL2L3` <> '' AND `TAB_RL2L3`IS NOT NULL) OR (`TAB_RL3L1` IS NOT NULL AND `TAB_RL3L1` <> ''))";
             object obj2 = this.ExecuteScalar(cmd);
+            cmd.Dispose();
             
             // Nothing is emitted only when both queries succeed and both counts are zero. If one
             // query fails, the other count is still written.
@@ -748,6 +751,7 @@ namespace SelraFen.Protocol
 
             cmd.CommandText = "SELECT COUNT(*) FROM `" + typ.ToString() + "`  WHERE `TAB_RowTyp` = " + ((int)rowType.DataRow).ToString() + " AND (`TAB_Name`<>'' AND `TAB_Name` IS NOT NULL) AND ((`TAB_RL1L2` <> '' AND `TAB_RL1L2`IS NOT NULL) OR (`TAB_RL2L3` <> '' AND `TAB_RL2L3`IS NOT NULL) OR (`TAB_RL3L1` IS NOT NULL AND `TAB_RL3L1` <> ''))";
             object obj2 = this.ExecuteScalar(cmd);
+            cmd.Dispose();
 
             if ((obj is Int64) || (obj2 is Int64))
             {
@@ -803,6 +807,7 @@ namespace SelraFen.Protocol
 
             cmd.CommandText = "SELECT COUNT(*) FROM `" + typ.ToString() + "`  WHERE `TAB_RowTyp` = " + ((int)rowType.DataRow).ToString() + " AND (`TAB_Name`<>'' AND `TAB_Name` IS NOT NULL) AND ((`TAB_RL1L2` <> '' AND `TAB_RL1L2`IS NOT NULL) OR (`TAB_RL2L3` <> '' AND `TAB_RL2L3`IS NOT NULL) OR (`TAB_RL3L1` IS NOT NULL AND `TAB_RL3L1` <> ''))";
             object obj2 = this.ExecuteScalar(cmd);
+            cmd.Dispose();
 
             if ((obj is Int64) || (obj2 is Int64))
             {
@@ -856,6 +861,7 @@ namespace SelraFen.Protocol
 
             cmd.CommandText = "SELECT COUNT(*) FROM `" + typ.ToString() + "`  WHERE `TAB_RowTyp` = " + ((int)rowType.DataRow).ToString() + " AND (`TAB_Name`<>'' AND `TAB_Name` IS NOT NULL) AND ((`TAB_RL1L2` <> '' AND `TAB_RL1L2`IS NOT NULL) OR (`TAB_RL2L3` <> '' AND `TAB_RL2L3`IS NOT NULL) OR (`TAB_RL3L1` IS NOT NULL AND `TAB_RL3L1` <> ''))";
             object obj2 = this.ExecuteScalar(cmd);
+            cmd.Dispose();
 
             if ((obj is Int64) || (obj2 is Int64))
             {
