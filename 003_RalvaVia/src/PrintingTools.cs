@@ -40,15 +40,18 @@ public class PrintingTools
         internal static void CorectScale(Graphics gg, System.Drawing.Printing.PaperSize page,bool landscape) 
         {
             float Width= 0, Height =0;
-            // Only A4 sets a size; for any other paper kind Width and Height stay 0 and the
-            // division gives infinity or NaN factors.
+            // A4 has its size in millimetres; any other paper kind takes it from the page, whose
+            // hundredths of an inch are 0.254 mm each.
             switch (page.Kind) 
             {
                 case System.Drawing.Printing.PaperKind.A4:
                     Width  =210.0F;
                     Height =297.0F;
                     break;
-                
+                default:
+                    Width  = page.Width * 0.254F;
+                    Height = page.Height * 0.254F;
+                    break;
             }
             // In landscape the page's height runs along X, so the long side pairs with the 297 mm
             // edge of an A4 sheet held sideways.
@@ -152,6 +155,7 @@ public class PrintingTools
             g2.DrawImage(original, new System.Drawing.Rectangle(0, 0, original.Width, original.Height),
                         0, 0, original.Width, original.Height, System.Drawing.GraphicsUnit.Pixel, attributes);
             
+            attributes.Dispose();
             g2.Dispose();
 
             return output;
@@ -160,10 +164,11 @@ public class PrintingTools
         {
 
             Bitmap bitmap = new Bitmap(original);
-            // The intermediate copy is replaced by the grey result and is not disposed here.
-            bitmap = MakeColorImageToGrayscale(bitmap);
+            // The intermediate copy is released once the grey result is made from it.
+            Bitmap grey = MakeColorImageToGrayscale(bitmap);
+            bitmap.Dispose();
             
-return bitmap;
+return grey;
         }
 
         /// <summary>

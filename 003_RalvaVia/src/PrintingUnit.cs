@@ -49,8 +49,9 @@ public class PrintingUnit
         if (value.Length > 1)
         {
             // The prefix is taken from the second-to-last character, assuming a one-character unit
-            // follows it.
+            // follows it; a digit there is the number itself, so there is no prefix.
             char prefixCh = value[value.Length - 2];
+            if (char.IsDigit(prefixCh)) { return EnumPrefix.NaN; }
 
             object prefixEnum = Enum.Parse(typeof(EnumPrefix), prefixCh.ToString());
             if (prefixEnum != null) { return (EnumPrefix)prefixEnum; }
