@@ -101,16 +101,19 @@ namespace RalvaVia.BusinessObjects
 
         /// <summary>
         /// Replaces the saved estimate as a whole: every stored row is deleted first, and all
-        /// current work items are then inserted.
+        /// current work items are then inserted, in one transaction.
         /// </summary>
         public void SaveChanges()
         {
+            // Both adapters share the estimate's connection.
+            obmiarTa.Connection.Open();
+            System.Data.Common.DbTransaction transakcja = obmiarTa.Connection.BeginTransaction();
             try
             {
                 // wyczysc obmiary i dodaj aktualne
                 obmiarTa.DeleteAllQuery();
-                // Both tables are emptied before any insert, so a failure partway through leaves
-                // the file with only part of the estimate.
+                // Both tables are emptied before any insert; a failure partway through rolls the
+                // file back to the estimate saved before.
                 pozycjaTa.DeleteAllQuery();
                 foreach (ClassObmiar classObmiarOb in obmiary)
                 {
@@ -153,12 +156,20 @@ namespace RalvaVia.BusinessObjects
                 // All rows are written in a single update after the loop. Until then they exist
                 // only in memory.
                 pozycjaTa.Update(pozycjaDt);
+                transakcja.Commit();
             }
             catch (Exception ex)
             {
-                // Errors are logged and swallowed, so callers cannot tell whether the save
-                // succeeded.
+                // The error is logged and passed on, so the caller shows that the save failed.
                 Logger.LogError(ex);
+                transakcja.Rollback();
+                obmiarDt.RejectChanges();
+                pozycjaDt.RejectChanges();
+                throw;
+            }
+            finally
+            {
+                obmiarTa.Connection.Close();
             }
         }
     }
