@@ -54,9 +54,8 @@ namespace RalvaVia.Forms
 			}
 			catch (Exception ex)
 			{
-				// A failed save is only logged; the user sees no message and the edits stay
-				// pending.
-				Logger.LogError(ex);
+				// A failed save is shown to the user, and the edits stay pending.
+				Logger.LogAndDisplayError(ex);
 			}
 		}
 
@@ -83,8 +82,8 @@ namespace RalvaVia.Forms
         {
             ClassPozycja pozycja = this.GetSelectedPozycja();
 
-            // GetSelectedPozycja never returns null, so this branch always runs, even for an empty
-            // item.
+            // GetSelectedPozycja returns null when the selected row could not be read, and nothing
+            // is added then.
             if (pozycja != null)
             {
                 PozycjaEventArgs args = new PozycjaEventArgs(pozycja);
@@ -105,7 +104,7 @@ namespace RalvaVia.Forms
 			{
 				decimal dec = 0.0m;
 				// Throws if no row is selected or a cell value is null; the catch logs it and
-				// returns a partly filled or empty ClassPozycja.
+				// returns null.
 				if (Decimal.TryParse(this.DgvCennik.SelectedRows[0].Cells[this.cenaDataGridViewTextBoxColumn.Name].Value.ToString(),
 					out dec))
 					p.Cena = dec;
@@ -117,6 +116,7 @@ namespace RalvaVia.Forms
 			catch (Exception ex)
 			{
 				Logger.LogError(ex);
+				p = null;
 			}
 
 			return p;
@@ -124,13 +124,17 @@ namespace RalvaVia.Forms
 		#endregion
 
 		/// <summary>
-		/// Closing is cancelled and the form hidden, so the instance and its AddPozycja subscribers
-		/// survive reopening.
+		/// A close by the user is cancelled and the form hidden, so the instance and its AddPozycja
+		/// subscribers survive reopening; any other close goes ahead.
 		/// </summary>
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
-			Hide();
-			e.Cancel = true;
+			if (e.CloseReason == CloseReason.UserClosing)
+			{
+				Hide();
+				e.Cancel = true;
+			}
+			base.OnFormClosing(e);
 		}
 
 		protected override void Dispose(bool disposing)

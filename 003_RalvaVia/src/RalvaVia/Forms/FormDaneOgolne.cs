@@ -128,6 +128,7 @@ namespace RalvaVia.Forms
             // inserted at the caret. Any other result leaves the box untouched.
             if (formDict.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 selectedTextBox.Text = formDict.ItemToAdd;
+            formDict.Dispose();
         }
 
         void textBoxWykonawca_MouseClick(object sender, MouseEventArgs e)

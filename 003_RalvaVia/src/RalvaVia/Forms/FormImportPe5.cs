@@ -75,6 +75,7 @@ namespace RalvaVia.Forms
 					Logger.LogError(ex);
 				}
 			}
+			openFileDialog.Dispose();
 		}
 
 		/// <summary>
@@ -123,9 +124,9 @@ namespace RalvaVia.Forms
 			if(this.DgvRelations.SelectedCells.Count > 0)
 			{
 				// The "IdKat; Nazwa" format is what KalkulacjeCategoryID splits on ';' to get
-				// IdKat back. Only the first selected cell is written, and it reaches the row's
-				// CategoryInKalkulacje through the binding when that cell is in column 2.
-				this.DgvRelations.SelectedCells[0].Value = _e.obmiar.IdKat + "; " + _e.obmiar.Nazwa;
+				// IdKat back. It is written into column 2 of the first selected cell's row and
+				// reaches the row's CategoryInKalkulacje through the binding.
+				this.DgvRelations.SelectedCells[0].OwningRow.Cells[2].Value = _e.obmiar.IdKat + "; " + _e.obmiar.Nazwa;
 			}
 		}
 		
@@ -319,6 +320,9 @@ namespace RalvaVia.Forms
 			{
 				components.Dispose();
 			}
+			// The catalogue window opened from this dialog writes into its grid, so it goes with it.
+			if(disposing && this.ktlg != null)
+				this.ktlg.Dispose();
 			
 			base.Dispose(disposing);
 		}		

@@ -446,10 +446,15 @@ namespace RalvaVia.Forms
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            // Closing is always cancelled and the form is hidden instead. The same instance and
-            // its loaded catalogue are reused when it is shown again.
-            this.Hide();
-            e.Cancel = true;
+            // A close by the user is cancelled and the form is hidden instead. The same instance
+            // and its loaded catalogue are reused when it is shown again. Any other close
+            // (application exit, the owner closing, shutdown) goes ahead.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                this.Hide();
+                e.Cancel = true;
+            }
+            base.OnFormClosing(e);
         }
 
         protected override void Dispose(bool disposing)

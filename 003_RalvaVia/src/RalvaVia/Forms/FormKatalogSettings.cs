@@ -64,7 +64,8 @@ namespace RalvaVia.Forms
             {
                 string IDKat = Convert.ToString(DgvKatalogCategories.CurrentRow.Cells[this.iDKatDataGridViewTextBoxColumn.Name].Value);
                 // ClearBeforeFill is true, so this replaces the positions with those of the
-                // current category only.
+                // current category only; the edits of the positions shown so far are written first.
+                katalogPozycjaTableAdapter.Update(katalogDataSet.KatalogPozycja);
                 katalogPozycjaTableAdapter.FillByIDKat(katalogDataSet.KatalogPozycja, IDKat);
                 PowiazSiatke(DgvPositions, katalogPozycjaBindingSource, "KatalogPozycja");
             }
@@ -73,7 +74,7 @@ namespace RalvaVia.Forms
         {
             if (DgvKatalogCategories.CurrentRow != null)
             {
-                string IDKat = DgvKatalogCategories.CurrentRow.Cells[this.iDKatDataGridViewTextBoxColumn.Name].Value.ToString();
+                string IDKat = Convert.ToString(DgvKatalogCategories.CurrentRow.Cells[this.iDKatDataGridViewTextBoxColumn.Name].Value);
                 // When a position cell finishes editing, it is stamped with the selected
                 // category's IDKat. This is how new position rows get linked to their category.
                 DgvPositions.Rows[e.RowIndex].Cells[this.iDKatDataGridViewTextBoxColumn1.Name].Value = IDKat;
@@ -124,7 +125,8 @@ namespace RalvaVia.Forms
             this.Cursor = Cursors.WaitCursor;
 
             // Positions are cleared along with categories, so no positions of a category the
-            // filter drops stay on screen.
+            // filter drops stay on screen; the edits of both are written first.
+            onButtonSave_Click(this, EventArgs.Empty);
             katalogDataSet.KatalogPozycja.Clear();
             katalogDataSet.Katalog.Clear();
             katalogTableAdapter.FillByFilter(katalogDataSet.Katalog, textBoxFilter.Text);

@@ -66,13 +66,15 @@ namespace RalvaVia.Forms
                     // later write over the same path.
                     System.Drawing.Image img = System.Drawing.Image.FromFile(fileName);
                     System.Drawing.Image lala = new System.Drawing.Bitmap(img);
+                    if (Image != null)
+                        Image.Dispose();
                     Image = lala;
                     img.Dispose();
                 }
             }
             catch (System.Exception ex)
             {
-                Logger.LogError(ex);
+                Logger.LogAndDisplayError(ex);
             }
         }
 
@@ -85,13 +87,13 @@ namespace RalvaVia.Forms
         {
             try
             {
-                // Throws when no image is set; the error is only logged, so nothing tells the user
-                // the save failed.
-                Image.Save(logoFileName);
+                // Without an image there is nothing to save; a failed save is shown to the user.
+                if (Image != null)
+                    Image.Save(logoFileName);
             }
             catch (System.Exception ex)
             {
-                Logger.LogError(ex);
+                Logger.LogAndDisplayError(ex);
             }
         }
 
