@@ -118,6 +118,9 @@ namespace RalvaVia.Printing
                     PrintCurrentElement(PrintInstruction.printPageEvtArgs);
                     PrintDemo();
                     PrintInstruction.printPageEvtArgs.HasMorePages = PrintInstruction.printParameters.HasMoreElements();
+                    g.Dispose();
+                    bitmapa.Dispose();
+                    canvas.Dispose();
                 }
                 else
                 {

@@ -160,10 +160,12 @@ namespace RalvaVia.Printing
                 // Checked false, and that pass does nothing.
                 if( fkardConfig.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 {
+                    fkardConfig.Dispose();
                     CheckBoxFaktura.Checked=false;
                     return;
                 }
                 selectedFaktura = fkardConfig.selectedFaktura;
+                fkardConfig.Dispose();
             }
             
         }

@@ -233,7 +233,8 @@ namespace RalvaVia.Printing
             text.format.Alignment = StringAlignment.Center;
             text.width_pix = szerokosc1 - 50;
             text.text = "___________________________________\n" + Program.Lang.ReadString("PageFaktura", "Pieczec2", "Pieczec2!!!"); 
-            CurrentY = PrintInstruction.PrintText(printableArea.X + szerokosc1, CurrentY, text, new PrintingStyle(), 0, 0);
+            // The right block ends at the right margin.
+            CurrentY = PrintInstruction.PrintText(printableArea.X + printableArea.Width - text.width_pix, CurrentY, text, new PrintingStyle(), 0, 0);
 
             //Numer protokolu pomiarowego
             if (!String.IsNullOrEmpty(faktura.DaneFaktury.NumerProtokolu))

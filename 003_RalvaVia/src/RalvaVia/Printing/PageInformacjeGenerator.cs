@@ -19,7 +19,7 @@ namespace RalvaVia.Printing
         /// <summary>
         /// Fields are drawn in declaration order, and Print advances with section++, so reordering
         /// these members reorders the page. End must stay last, because it is the loop's stop
-        /// condition. The order here puts Uwagi before Wykonal, and that is the order printed.
+        /// condition. The order here puts Wykonal before Uwagi, and that is the order printed.
         /// </summary>
         private enum PrintSection
         {
@@ -70,6 +70,9 @@ namespace RalvaVia.Printing
             // Every call starts at the top margin. Fields printed on an earlier call are not
             // redrawn, because section has already moved past them.
             CurrentY = printableArea.Y;
+            // The first field of a page is printed even when it is taller than the page, so the
+            // section always moves on.
+            PrintSection pierwsza = section;
             while (section != PrintSection.End)
             {
                 switch (section)
@@ -141,10 +144,8 @@ namespace RalvaVia.Printing
                         text.text = kosztorys.DaneOgolne.Nazwa;
                         TextHeight += PrintInstruction.TextSize(text.text, text.font,
                             new SizeF(text.width_pix, 0), text.format).Height;
-                        // The free space is taken as Height minus CurrentY. CurrentY includes the
-                        // top margin, so this check is stricter than the real space left on the
-                        // page.
-                        if (printableArea.Height - CurrentY > TextHeight)
+                        // The free space runs from CurrentY down to the bottom margin.
+                        if (printableArea.Bottom - CurrentY > TextHeight || section == pierwsza)
                         {
                             text.text = Program.Lang.ReadString("PageInformacje", "NazwaKosztorysu", "NazwaKosztorysu!!!");
                             CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, 
@@ -167,7 +168,7 @@ namespace RalvaVia.Printing
                         text.text = kosztorys.DaneOgolne.Wlasciciel;
                         TextHeight += PrintInstruction.TextSize(text.text, text.font,
                             new SizeF(text.width_pix, 0), text.format).Height;
-                        if (printableArea.Height - CurrentY > TextHeight)
+                        if (printableArea.Bottom - CurrentY > TextHeight || section == pierwsza)
                         {
                             text.text = Program.Lang.ReadString("PageInformacje", "Wlasciciel", "Wlasciciel!!!");
                             CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text,
@@ -190,7 +191,7 @@ namespace RalvaVia.Printing
                         text.text = kosztorys.DaneOgolne.Obiekt;
                         TextHeight += PrintInstruction.TextSize(text.text, text.font,
                             new SizeF(text.width_pix, 0), text.format).Height;
-                        if (printableArea.Height - CurrentY > TextHeight)
+                        if (printableArea.Bottom - CurrentY > TextHeight || section == pierwsza)
                         {
                             text.text = Program.Lang.ReadString("PageInformacje", "Obiekt", "Obiekt!!!");
                             CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, pStyle, 0, 0);
@@ -212,7 +213,7 @@ namespace RalvaVia.Printing
                         text.text = kosztorys.DaneOgolne.Zamawiajacy;
                         TextHeight += PrintInstruction.TextSize(text.text, text.font,
                             new SizeF(text.width_pix, 0), text.format).Height;
-                        if (printableArea.Height - CurrentY > TextHeight)
+                        if (printableArea.Bottom - CurrentY > TextHeight || section == pierwsza)
                         {
                             text.text = Program.Lang.ReadString("PageInformacje", "Zamawiajacy", "Zamawiajacy!!!");
                             CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY,
@@ -235,7 +236,7 @@ namespace RalvaVia.Printing
                         text.text = kosztorys.DaneOgolne.Uwagi;
                         TextHeight += PrintInstruction.TextSize(text.text, text.font,
                             new SizeF(text.width_pix, 0), text.format).Height;
-                        if (printableArea.Height - CurrentY > TextHeight)
+                        if (printableArea.Bottom - CurrentY > TextHeight || section == pierwsza)
                         {
                             text.text = Program.Lang.ReadString("PageInformacje", "Uwagi", "Uwagi: ");
                             CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, pStyle, 0, 0);
@@ -257,7 +258,7 @@ namespace RalvaVia.Printing
                         text.text = kosztorys.DaneOgolne.Wykonawca;
                         TextHeight += PrintInstruction.TextSize(text.text, text.font,
                             new SizeF(text.width_pix, 0), text.format).Height;
-                        if (printableArea.Height - CurrentY > TextHeight)
+                        if (printableArea.Bottom - CurrentY > TextHeight || section == pierwsza)
                         {
                             text.text = Program.Lang.ReadString("PageInformacje", "Wykonawca", "Wykonawca: ");
                             CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, pStyle, 0, 0);
@@ -273,15 +274,15 @@ namespace RalvaVia.Printing
                 }
             }
 
-            // The footer block is anchored at 80% of the printable height, so if the details above
-            // already reach past that line the page is reported as not fitting and nothing more is
-            // drawn. For example, with a height of 1000 the footer starts at 800 and any CurrentY
-            // above 800 returns false.
-            if (CurrentY > (printableArea.Height * 8) / 10)
+            // The footer block is anchored at 80% of the printable height below the top margin, so
+            // if the details above already reach past that line the page is reported as not fitting
+            // and nothing more is drawn. For example, with a top margin of 100 and a height of 1000
+            // the footer starts at 900 and any CurrentY past 900 returns false.
+            if (CurrentY > printableArea.Y + (printableArea.Height * 8) / 10)
                 return false;
             // The footer always starts at a fixed 80% of the height, whatever the field sections
             // used.
-            CurrentY = (printableArea.Height * 8) / 10;
+            CurrentY = printableArea.Y + (printableArea.Height * 8) / 10;
             // Totals are computed from the measurements and overhead rates at print time. They are
             // not read from stored values.
             ClassWyniki wyniki = new ClassWyniki(kosztorys.Obmiary, kosztorys.Narzuty);
@@ -373,7 +374,7 @@ namespace RalvaVia.Printing
             text.text += wyniki.wyniki_SummaNetto.CenaKoncowa + " " + Settings.Default.CurrencySymbol;
             CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, pStyle, 0, 0);
             text.text = Program.Lang.ReadString("PageInformacje", "KwotaVat", "Kwota vat!!!");
-            text.text += kosztorys.Narzuty.VAT + "%";
+            text.text += wyniki.wyniki_VAT.CenaKoncowa + " " + Settings.Default.CurrencySymbol;
             CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, pStyle, 0, 0);
             text.text = Program.Lang.ReadString("PageInformacje", "KwotaBrutto", "Kwota brutto!!!");
             text.text += wyniki.wyniki_SummaBrutto.CenaKoncowa + " " + Settings.Default.CurrencySymbol;

@@ -959,6 +959,10 @@ namespace RalvaVia.Printing
                 {
                     DrawRaw(font1, listaKolumn, przelicznik, XPosition, YPosition, Width, ref lastRow, offset, pen, tableRowNumber, texts, rowHeight);
                 }
+                // A row that does not fit below drawn rows ends the page, so the next page resumes
+                // at it; while none is drawn, a row too tall is passed over.
+                else if (offset.Y > 1)
+                    break;
 
             }
             // Drawn after all rows because the line length comes from the final offset.Y; drawing
