@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using RalvaVia.DB;
@@ -27,6 +28,16 @@ namespace RalvaVia.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Whether the window stays open when it is closed for the given reason.
+        /// </summary>
+        static bool StaysOpen(Form window, CloseReason reason)
+        {
+            FormClosingEventArgs closing = new FormClosingEventArgs(reason, false);
+            typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { closing });
+            return closing.Cancel;
+        }
+
         [Fact]
         public void PriceListRowEditedAndSavedComesBackAnInvalidPriceIsRefusedAndReopeningAddsNoBlankRow()
         {
@@ -51,6 +62,9 @@ namespace RalvaVia.Tests
                     Assert.Equal(15, lista.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                     Windows.AnswerMessageBox(() => Windows.Click(cennik, "ButtonSave"));
                 });
+                // The user's close only hides the window; the program's exit closes it.
+                Assert.True(StaysOpen(cennik, CloseReason.UserClosing));
+                Assert.False(StaysOpen(cennik, CloseReason.ApplicationExitCall));
             }
             Assert.Equal(99.5m, new ClassCennik().GetPriceFor("Piasek"));
             CennikDataSet zapisany = new CennikDataSet();
@@ -74,6 +88,13 @@ namespace RalvaVia.Tests
                 Assert.Equal(new[] { "R", "S", "S" }, pozycje.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["rMSDataGridViewTextBoxColumn"].Value));
 
                 Edit(pozycje, pozycje.Rows[0], "normaDataGridViewTextBoxColumn", 0.75m);
+                // The edit stays while another category is shown.
+                foreach (string id in new[] { "0401-01", "0401-05" })
+                {
+                    kategorie.CurrentCell = Row(kategorie, "iDKatDataGridViewTextBoxColumn", id).Cells["nazwaDataGridViewTextBoxColumn"];
+                    Application.DoEvents();
+                }
+                Assert.Equal(0.75m, pozycje.Rows[0].Cells["normaDataGridViewTextBoxColumn"].Value);
                 // A position typed into the new row, column by column, joins the category.
                 int nowy = pozycje.NewRowIndex;
                 foreach (string[] wpis in new[] { new[] { "nazwaDataGridViewTextBoxColumn1", "Uchwyt" }, new[] { "normaDataGridViewTextBoxColumn", "0,5" } })
@@ -86,6 +107,8 @@ namespace RalvaVia.Tests
                 pozycje.CurrentCell = pozycje.Rows[0].Cells["normaDataGridViewTextBoxColumn"];
                 Assert.Equal(nowy + 1, pozycje.NewRowIndex);
                 Windows.Click(okno, "ButtonSave");
+                // A search keeps an edit made after the save.
+                Edit(pozycje, pozycje.Rows[1], "normaDataGridViewTextBoxColumn", 1.25m);
 
                 TextBoxWithTip filter = Windows.Find<TextBoxWithTip>(okno, "textBoxFilter");
                 filter.Focus();
@@ -97,6 +120,7 @@ namespace RalvaVia.Tests
             }
             var zapisane = new ClassKatalog(false).GetPositionsByCategoryID("0401-05");
             Assert.Equal((0.75m).ToString(), zapisane[0].Norma);
+            Assert.Equal((1.25m).ToString(), zapisane[1].Norma);
             Assert.Equal(new[] { "R", "S", "S", "" }, zapisane.Select(p => p.RMS));
             Assert.Equal((0.5m).ToString(), zapisane.Single(p => p.Name == "Uchwyt").Norma);
         }
@@ -139,6 +163,7 @@ namespace RalvaVia.Tests
                 menu.Close();
                 Assert.Empty(tree.Nodes);
                 Assert.Empty(new ClassKatalog(false).GetCategoriesFromGroup("Ogród"));
+                Assert.False(StaysOpen(katalog, CloseReason.ApplicationExitCall));
             }
         }
     }

@@ -37,6 +37,12 @@ namespace RalvaVia.Tests
             kosztorys.Obmiary.SaveChanges();
             // A second save replaces the work items instead of adding them again.
             kosztorys.Obmiary.SaveChanges();
+            // A save that fails partway, on a work item whose name cell was cleared, is reported
+            // and leaves the work items saved before.
+            ClassObmiar bezNazwy = new ClassObmiar();
+            bezNazwy.Nazwa = null;
+            kosztorys.Obmiary.Obmiary.Add(bezNazwy);
+            Assert.Throws<NullReferenceException>(() => kosztorys.Obmiary.SaveChanges());
 
             ClassKosztorys opened = new ClassKosztorys(file);
             Assert.Equal("Instalacja w mieszkaniu", opened.DaneOgolne.Nazwa);

@@ -42,6 +42,8 @@ namespace RalvaVia.Tests
                         typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(relations,
                             new object[] { new DataGridViewCellMouseEventArgs(2, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
                         FormKatalog katalog = Application.OpenForms.OfType<FormKatalog>().Last(f => f.Visible);
+                        // The pick goes into the category column whichever cell of the row is chosen.
+                        relations.CurrentCell = relations.Rows[row].Cells[0];
                         TreeView tree = Windows.Find<TreeView>(katalog, "treeViewCatalog");
                         tree.SelectedNode = tree.Nodes[3];
                         tree.SelectedNode = tree.Nodes[3].Nodes[2];
@@ -53,6 +55,8 @@ namespace RalvaVia.Tests
                     Windows.Find<TextBox>(import, "TextBoxFilePath").Text = protocol;
                     Windows.Click(import, "ButtonOk");
                 });
+                // The catalogue window goes with the dialog.
+                Assert.Empty(Application.OpenForms.OfType<FormKatalog>());
 
                 ClassObmiary obmiary = ((ClassKosztorys)typeof(MainWindow).GetField("kosztorys", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).Obmiary;
                 Assert.Equal(new[] { "0401-01", "0401-03" }, obmiary.Obmiary.Select(o => o.IdKat));

@@ -24,9 +24,21 @@ namespace RalvaVia.Tests
             Registration.CheckRegisterData(null);
         }
 
+        /// <summary>
+        /// A preview that stops a document asking for pages without end at its hundredth page.
+        /// </summary>
+        class BoundedPreview : PreviewPrintController
+        {
+            public override System.Drawing.Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                e.Cancel = GetPreviewPageInfo().Length >= 99;
+                return base.OnStartPage(document, e);
+            }
+        }
+
         static int Pages(PrintDocument document)
         {
-            PreviewPrintController preview = new PreviewPrintController();
+            PreviewPrintController preview = new BoundedPreview();
             document.PrintController = preview;
             document.Print();
             return preview.GetPreviewPageInfo().Length;
@@ -71,6 +83,34 @@ namespace RalvaVia.Tests
             int wszystkie = Pages(Previewed(new FormPrintOptions(kosztorys)));
             // 40 work items take several estimate pages besides the summaries.
             Assert.True(wszystkie > informacjeISuma + 4, wszystkie.ToString());
+
+            // Remarks taller than a page go on a page of their own, before the footer's page.
+            kosztorys.DaneOgolne.Uwagi = string.Join("\n", Enumerable.Repeat("uwaga", 150));
+            ClassPrintReportParameters sections = new ClassPrintReportParameters();
+            sections.printerSettings = new PrinterSettings();
+            sections.pageSettings = new PageSettings(sections.printerSettings);
+            sections.AddSection(PrintReportSections.Informacje);
+            sections.AddSection(PrintReportSections.Suma);
+            PrintInstruction.printParameters = sections;
+            Assert.Equal(4, Pages(new PrintReport(sections, kosztorys)));
+
+            // A row that does not fit at the bottom of a page is where the next page resumes, though
+            // a shorter row after it would fit.
+            using (System.Drawing.Bitmap page = new System.Drawing.Bitmap(850, 1100))
+            using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(page))
+            {
+                System.Drawing.Rectangle margins = new System.Drawing.Rectangle(100, 100, 650, 900);
+                PrintInstruction.printPageEvtArgs = new PrintPageEventArgs(graphics, margins, new System.Drawing.Rectangle(0, 0, 850, 1100), null);
+                PrintInstruction.printArea = margins;
+                DataTable rows = new DataTable();
+                rows.Columns.Add("RMS");
+                rows.Columns.Add("Nazwa");
+                foreach (string name in new[] { "Kabel", string.Join(" ", Enumerable.Repeat("Rura osłonowa", 300)), "Piasek" })
+                    rows.Rows.Add("M", name);
+                int last;
+                PrintInstruction.PrintObmiarTableElementsMultiPage(rows, 100, 800, 640, 10, 0, out last);
+                Assert.Equal(0, last);
+            }
         }
 
         /// <summary>
@@ -191,6 +231,14 @@ namespace RalvaVia.Tests
             Assert.Equal("jeden tysiąc dwieście dziewięćdziesiąt sześć zł 00/100 gr", Formatowanie.LiczbaSlownie(kopia.DaneFaktury.TotalSummBrutto, "zł", "gr"));
             // The invoice prints alone as an original and a copy.
             Assert.Equal(2, Pages(Previewed(new FormPrintOptions(kopia))));
+        }
+
+        [Fact]
+        public void PrefixesScaleByTheirPowersOfTenAndADigitBeforeTheUnitIsNoPrefix()
+        {
+            Assert.Equal(1000m, PrintingUnit.ConvertFromTo(1m, EnumPrefix.μ, EnumPrefix.n));
+            Assert.Equal(0.1m, PrintingUnit.ConvertFromTo(1m, EnumPrefix.d, EnumPrefix.NaN));
+            Assert.Equal(EnumPrefix.NaN, PrintingUnit.ParsePrefixFromValue("12V"));
         }
 
         [Fact]
