@@ -37,8 +37,8 @@ namespace RalvaVia.Tests
             kosztorys.Obmiary.SaveChanges();
             // A second save replaces the work items instead of adding them again.
             kosztorys.Obmiary.SaveChanges();
-            // A save that fails partway, on a work item whose name cell was cleared, is reported
-            // and leaves the work items saved before.
+            // A save that fails partway, here on a work item without a name, is reported and
+            // leaves the work items saved before.
             ClassObmiar bezNazwy = new ClassObmiar();
             bezNazwy.Nazwa = null;
             kosztorys.Obmiary.Obmiary.Add(bezNazwy);

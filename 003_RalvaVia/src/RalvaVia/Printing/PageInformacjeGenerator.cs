@@ -274,15 +274,15 @@ namespace RalvaVia.Printing
                 }
             }
 
-            // The footer block is anchored at 80% of the printable height below the top margin, so
-            // if the details above already reach past that line the page is reported as not fitting
-            // and nothing more is drawn. For example, with a top margin of 100 and a height of 1000
-            // the footer starts at 900 and any CurrentY past 900 returns false.
-            if (CurrentY > printableArea.Y + (printableArea.Height * 8) / 10)
+            // The footer block is anchored at 80% of the printable height, so if the details above
+            // already reach past that line the page is reported as not fitting and nothing more is
+            // drawn. For example, with a height of 1000 the footer starts at 800 and any CurrentY
+            // above 800 returns false.
+            if (CurrentY > (printableArea.Height * 8) / 10)
                 return false;
             // The footer always starts at a fixed 80% of the height, whatever the field sections
             // used.
-            CurrentY = printableArea.Y + (printableArea.Height * 8) / 10;
+            CurrentY = (printableArea.Height * 8) / 10;
             // Totals are computed from the measurements and overhead rates at print time. They are
             // not read from stored values.
             ClassWyniki wyniki = new ClassWyniki(kosztorys.Obmiary, kosztorys.Narzuty);
