@@ -73,7 +73,7 @@ namespace PE5ProtocolStatistic
             if (table != null)
             {
                 pInformation = new ProtocolInformation();
-                MeasurementsInformation CurrentMountInfo = null;
+                MeasurementsInformation currentMeasurements = null;
 
                 for (int row = 0; row < table.Rows.Count; row++)
                 {
@@ -83,16 +83,16 @@ namespace PE5ProtocolStatistic
                         {
                             case "2":
                                 //Add row information
-                                if (CurrentMountInfo != null)
-                                    pInformation.AddTable(CurrentMountInfo);
+                                if (currentMeasurements != null)
+                                    pInformation.AddTable(currentMeasurements);
 
-                                CurrentMountInfo = null;
+                                currentMeasurements = null;
 
                                 int type = -1;
                                 if (table.Rows[row]["TAB_TableTyp"] != null)
                                 {
                                     // A non-numeric type skips this header, leaving
-                                    // CurrentMountInfo null, so a following type "1" row throws.
+                                    // currentMeasurements null, so a following type "1" row throws.
                                     if (!int.TryParse(table.Rows[row]["TAB_TableTyp"].ToString(), out type))
                                         break;
                                 }
@@ -101,16 +101,13 @@ namespace PE5ProtocolStatistic
                                 if (table.Rows[row]["TAB_Name"] != null)
                                     text = table.Rows[row]["TAB_Name"].ToString();
 
-								int faza1=-1;
-                                int faza3 = -1;
-
-                                CurrentMountInfo = new MeasurementsInformation(type, text, faza1, faza3);
+                                currentMeasurements = new MeasurementsInformation(type, text, -1, -1);
 
                                 break;
                             case "1":
                                 // A count row with no header before it means the table is
                                 // malformed.
-                                if (CurrentMountInfo == null)
+                                if (currentMeasurements == null)
                                     throw new Exception("Error on analise process!");
 
                                 string tableTyp = null;
@@ -119,26 +116,25 @@ namespace PE5ProtocolStatistic
                                 if (string.IsNullOrEmpty(tableTyp))
                                     break;
 
-                                
-								int itmp=-1;
+                                int count = -1;
                                 if (table.Rows[row]["TAB_1"] != null)
-                                    if (!int.TryParse(table.Rows[row]["TAB_1"].ToString(), out itmp))
+                                    if (!int.TryParse(table.Rows[row]["TAB_1"].ToString(), out count))
                                         break;
 
                                 // An exact type match or a ".1" suffix sets the single-phase
                                 // count, and ".2" sets the three-phase count. For example, type 4
                                 // with "4.2" sets Faza3. Other suffixes are ignored, as is "41",
                                 // which only shares the prefix.
-                                if (tableTyp == CurrentMountInfo.Type.ToString())
+                                if (tableTyp == currentMeasurements.Type.ToString())
                                 {
-                                    CurrentMountInfo.Set1Faza(itmp);
+                                    currentMeasurements.Set1Faza(count);
                                 }
-                                else if (tableTyp.StartsWith(CurrentMountInfo.Type.ToString()))
+                                else if (tableTyp.StartsWith(currentMeasurements.Type.ToString()))
                                 {
-                                    if (tableTyp == (CurrentMountInfo.Type.ToString() + ".1"))
-                                        CurrentMountInfo.Set1Faza(itmp);
-                                    else if (tableTyp == (CurrentMountInfo.Type.ToString() + ".2"))
-                                        CurrentMountInfo.Set3Fazy(itmp);
+                                    if (tableTyp == (currentMeasurements.Type.ToString() + ".1"))
+                                        currentMeasurements.Set1Faza(count);
+                                    else if (tableTyp == (currentMeasurements.Type.ToString() + ".2"))
+                                        currentMeasurements.Set3Fazy(count);
                                 }
 
                                 break;
@@ -149,9 +145,9 @@ namespace PE5ProtocolStatistic
                 }
 
                 //Add the last register
-                if (CurrentMountInfo != null)
-                    pInformation.AddTable(CurrentMountInfo);
-                CurrentMountInfo = null;
+                if (currentMeasurements != null)
+                    pInformation.AddTable(currentMeasurements);
+                currentMeasurements = null;
             }
             return pInformation;
         }

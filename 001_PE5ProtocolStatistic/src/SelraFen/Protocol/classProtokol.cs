@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SQLite;
 
 using System.Windows.Forms;
-using PE5ProtocolStatistic;
 
 namespace SelraFen.Protocol
 {
@@ -112,7 +111,7 @@ namespace SelraFen.Protocol
         /// <summary>
         /// Uchwyt do połączenia bazy DB
         /// </summary>
-        public SQLiteConnection Conneciton { get { return this._Connection; } }
+        public SQLiteConnection Connection { get { return this._Connection; } }
         /// <summary>
         /// Uchwyt do połączenia bazy DB
         /// </summary>
@@ -216,7 +215,7 @@ namespace SelraFen.Protocol
         /// </summary>
         /// <param name="cmd">Polecenie</param>
         /// <returns></returns>
-        internal Boolean WykonajPolecenie(SQLiteCommand cmd, string transacrionLabel, out Object odp)
+        internal Boolean WykonajPolecenie(SQLiteCommand cmd, string transactionLabel, out Object odp)
         {
             // Returns false and sets odp to null on any error, so callers cannot tell a failed
             // query from a query that produced no value.
@@ -239,10 +238,10 @@ namespace SelraFen.Protocol
         /// </summary>
         /// <param name="cmd">Polecenie</param>
         /// <returns></returns>
-        internal bool WykonajPolecenie(SQLiteCommand cmd,string transacrionLabel)
+        internal bool WykonajPolecenie(SQLiteCommand cmd,string transactionLabel)
         {
             Object obd = null;
-            return this.WykonajPolecenie(cmd, transacrionLabel, out obd);
+            return this.WykonajPolecenie(cmd, transactionLabel, out obd);
         }
 
         internal object ExecuteScalar(SQLiteCommand cmd)
@@ -717,8 +716,8 @@ namespace SelraFen.Protocol
                 {
                     row = tabela.NewRow();
                     row["TAB_RowTyp"] = ((int)rowType.DataRow);
-                    // The suffix marks the sub-count. For TableR07, whose ordinal is 5, the codes
-                    // are "5.1" and "5.2", while its title row carries plain 5.
+                    // The suffix marks the sub-count. For TableR07, whose value is 9, the codes
+                    // are "9.1" and "9.2", while its title row carries plain 9.
                     row["TAB_TableTyp"] = ((int)typ).ToString()+".1";
                     row["TAB_Name"] = "";
                     row["TAB_1"] = obj;
