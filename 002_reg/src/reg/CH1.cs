@@ -8,7 +8,6 @@ using System.Xml;
 
 using reg_wspulne;
 using reg_wspulne.Programy;
-using reg.Properties;
 
 namespace reg
 {

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Xml.Serialization;
 using System.Collections;
 using System.Security.Principal;
 using System.Text;
 using System.Runtime.InteropServices;
 using reg_wspulne;
 using Programy = reg_wspulne.Programy;
-using reg;
 using System.Management;
 
 namespace reg

@@ -1,13 +1,6 @@
 using System;
 using System.Windows.Forms;
-using reg.Properties;
-using System.Security.Cryptography;
-using Microsoft.Win32;
-using reg.Wydruk;
 
-using ComponentFactory.Krypton.Toolkit;
-using System.Security;
-using System.Management;
 using reg_wspulne;
 using reg_wspulne.Programy;
 
