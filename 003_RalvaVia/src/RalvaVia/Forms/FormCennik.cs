@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using RalvaVia.BusinessObjects;
-using System.Data.OleDb;
 
 namespace RalvaVia.Forms
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ComponentFactory.Krypton.Toolkit;
-using Cursor = System.Windows.Forms.Cursor;
 using RalvaVia.BusinessObjects;
 
 namespace RalvaVia.Forms

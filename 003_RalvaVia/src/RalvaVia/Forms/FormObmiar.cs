@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using ComponentFactory.Krypton.Toolkit;
 
-using RalvaVia;
 using RalvaVia.BusinessObjects;
 using RalvaVia.DB.Cennik;
 

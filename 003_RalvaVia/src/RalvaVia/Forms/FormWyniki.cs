@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using ComponentFactory.Krypton.Toolkit;
 
 using RalvaVia.BusinessObjects;
 

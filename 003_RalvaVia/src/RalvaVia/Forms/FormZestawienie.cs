@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using RalvaVia.BusinessObjects;
-using ComponentFactory.Krypton.Toolkit;
 
 namespace RalvaVia.Forms
 {

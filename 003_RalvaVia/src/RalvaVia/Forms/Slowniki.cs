@@ -11,7 +11,6 @@ using System.Linq;
 
 using System.Windows.Forms;
 
-using ComponentFactory.Krypton.Toolkit;
 
 
 

@@ -1,11 +1,8 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 using System.Drawing.Printing;
-using System.Drawing.Text;
 using System.Windows.Forms;
-using RalvaVia.BusinessObjects;
 
 namespace RalvaVia.Printing
 {

@@ -3,7 +3,6 @@ using System.Drawing.Printing;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using RalvaVia.Printing.KomponentsFiles;
 
 namespace RalvaVia.Printing
 {

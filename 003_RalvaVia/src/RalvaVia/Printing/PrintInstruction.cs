@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Drawing = System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
-using RalvaVia.Printing;
 
 namespace RalvaVia.Printing
 {
