@@ -113,7 +113,7 @@ public class PrintingUnit
 
 
     /// <summary>
-    /// Funkcja ty³ko dzia³a dla wartości nie dziesiętych np 2,3k - nie da się skonwertować
+    /// Funkcja tyłko działa dla wartości nie dziesiętych np 2,3k - nie da się skonwertować
     /// </summary>
     internal static string ConvertString(string valueString,EnumPrefix newPrefix,string formatString,string defaultValue)
     {

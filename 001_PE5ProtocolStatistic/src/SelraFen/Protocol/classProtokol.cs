@@ -588,7 +588,7 @@ namespace SelraFen.Protocol
         /// <summary>
         /// wyświetlanie tytułu dla zaznaczonego protokółu
         /// </summary>
-        /// <param name="element">wybraný element</param>
+        /// <param name="element">wybrany element</param>
         /// <returns>Tytuł dla wybranego elementu</returns>
         internal string TableAndObjectElements_Title(TableAndElements element)
         {

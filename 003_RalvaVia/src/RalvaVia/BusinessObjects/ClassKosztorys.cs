@@ -30,7 +30,7 @@ namespace RalvaVia.BusinessObjects
 			// written back to a database.
 			DaneOgolne = new ClassDaneOgolne();
 			Narzuty = new ClassNarzuty();
-			// handler wywo³uje siê, gdy wczytam nowy katalog, inaczej trzeba rêcznie przeliczaæ wszystkie pozycje w obmiarach
+			// handler wywołuje się, gdy wczytam nowy katalog, inaczej trzeba ręcznie przeliczać wszystkie pozycje w obmiarach
 			Narzuty.StawkaRGChanged += new EventHandler(onNarzuty_StawkaRGChanged);
 			// Obmiary is created after the handler is attached, so a rate-change event raised
 			// before this line finds it null, and the handler skips it.
@@ -39,7 +39,7 @@ namespace RalvaVia.BusinessObjects
 		}
 
 		/// <summary>
-		/// Otwiera istniej¹cy kosztorys
+		/// Otwiera istniejący kosztorys
 		/// </summary>
 		/// <param name="FileName">nazwa pliku z kosztorysem</param>
 		public ClassKosztorys(string FileName)
@@ -58,7 +58,7 @@ namespace RalvaVia.BusinessObjects
 
 			DaneOgolne = new ClassDaneOgolne(datasetKosztorys.kosztorys, kosztorysTa);
 			Narzuty = new ClassNarzuty(datasetKosztorys.kosztorys, kosztorysTa);
-			// handler wywo³uje siê, gdy wczytam nowy katalog, inaczej trzeba rêcznie przeliczaæ wszystkie pozycje w obmiarach
+			// handler wywołuje się, gdy wczytam nowy katalog, inaczej trzeba ręcznie przeliczać wszystkie pozycje w obmiarach
 			Narzuty.StawkaRGChanged += new EventHandler(onNarzuty_StawkaRGChanged);
 			obmiarTa = new DataSetKosztorysTableAdapters.obmiarTableAdapter();
 			obmiarTa.Connection = myConnection;

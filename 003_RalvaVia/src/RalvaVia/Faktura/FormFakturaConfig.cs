@@ -126,7 +126,7 @@ namespace RalvaVia.Faktura
 
             // Defaults used when no estimate is passed: zero net value, a 23% tax rate and a
             // translated default name.
-            decimal vat = 23; //Ustawienie ca³ego domyœlnie na 23%
+            decimal vat = 23; //Ustawienie całego domyślnie na 23%
 
             string NazwaDefault = Program.Lang.ReadString("FormFaktura", "DefaultNazwa");
 

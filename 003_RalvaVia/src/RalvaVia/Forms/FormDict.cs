@@ -8,7 +8,7 @@ using RalvaVia.Properties;
 namespace RalvaVia.Forms
 {
 	/// <summary>
-	/// Edytor sk³adników pola "S³ownik".
+	/// Edytor składników pola "Słownik".
 	/// </summary>
 	public class FormDict : KryptonForm
 	{
@@ -26,7 +26,7 @@ namespace RalvaVia.Forms
 			// autoczytanie wszystkich string~ów dla kontrolek z danej formatki
 			Program.Lang.AutoReadForControls(this.Controls, this.Name);
 
-			// zape³nienie obiektu items pozycjami ze s³ownika
+			// zapełnienie obiektu items pozycjami ze słownika
 			this.items = new ClassDictItems(Settings.Default.Slowniki);
 			// Setting DataSource selects the first item.
 			this.ListBoxItems.DataSource = items.Items;
@@ -42,7 +42,7 @@ namespace RalvaVia.Forms
 
 		private void ButtonDelete_Click(object sender, EventArgs e)
 		{
-			// usuñ wybran¹ pozycjê
+			// usuń wybraną pozycję
 			DictItem item = (DictItem)this.ListBoxItems.SelectedItem;
 
 			this.items.RemoveItem(item);
@@ -53,16 +53,16 @@ namespace RalvaVia.Forms
 
 		private void ButtonOK_Click(object sender, EventArgs e)
 		{
-			// zapisz zawartoœæ do ustawieñ projektu
+			// zapisz zawartość do ustawień projektu
 			Settings.Default.Slowniki = items.ToStringCollection();
 			// The whole list, with every edit made in this session, is saved before the dialog
 			// returns.
 			Settings.Default.Save();
 
-			// zapisz do zmiennej ItemToAdd aktualnie edytowan¹ wartoœæ <- bêdzie to dodawane do kolumny, ¿eby nie przekopywaæ sie potem przez obiekty
+			// zapisz do zmiennej ItemToAdd aktualnie edytowaną wartość <- będzie to dodawane do kolumny, żeby nie przekopywać sie potem przez obiekty
 			this.ItemToAdd = this.TextBoxItem.Text;
 
-			// ustaw DialogResult = OK, ¿eby form. nadrzêdna wiedzia³a, i¿ mo¿e wyci¹gn¹æ zmienn¹ ItemToAdd
+			// ustaw DialogResult = OK, żeby form. nadrzędna wiedziała, iż może wyciągnąć zmienną ItemToAdd
 			this.DialogResult = DialogResult.OK;
 
 			// DialogResult is set first, so the caller of ShowDialog sees OK and reads ItemToAdd.
@@ -88,7 +88,7 @@ namespace RalvaVia.Forms
 
 		/// <summary>
 		/// Clean up any resources being used.
-		/// - dispose niszczy przypisane komponenty i u¿yte zasoby zdefiniowane w InitializeComponent
+		/// - dispose niszczy przypisane komponenty i użyte zasoby zdefiniowane w InitializeComponent
 		/// </summary>
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)
@@ -106,12 +106,12 @@ namespace RalvaVia.Forms
 		#region properities etc.
 
 		/// <summary>
-		/// lista dictItems na wczytane ze stringu z Settings.default s³owniki
+		/// lista dictItems na wczytane ze stringu z Settings.default słowniki
 		/// </summary>
 		private ClassDictItems items;
 
 		/// <summary>
-		/// w przypadku |ustawienia DialogResult =| OK, nale¿y w tym parametrze przekazaæ zawartoœæ pozycji s³ownika do wpisania w formatce, która otworzy³a edytor
+		/// w przypadku |ustawienia DialogResult =| OK, należy w tym parametrze przekazać zawartość pozycji słownika do wpisania w formatce, która otworzyła edytor
 		/// </summary>
 		public string ItemToAdd = string.Empty;
 

@@ -12,7 +12,7 @@ using RalvaVia.Properties;
 namespace RalvaVia.Forms
 {
 	/// <summary>
-	/// Obs³uga okna dialogowego importu danych z pliku protoko³u PE5.
+	/// Obsługa okna dialogowego importu danych z pliku protokołu PE5.
 	/// </summary>
 	public class FormImportPe5 : KryptonForm
 	{
@@ -58,7 +58,7 @@ namespace RalvaVia.Forms
 		
 		private void onButtonOpenFile_Click(object sender, EventArgs e)
 		{
-			// wywo³ujemy okno dialogowe wyboru pliku
+			// wywołujemy okno dialogowe wyboru pliku
 			
 			OpenFileDialog openFileDialog = new OpenFileDialog();
 			openFileDialog.Filter = "PE5 (*.pe5)|*.pe5|All files (*.*)|*.*";
@@ -79,7 +79,7 @@ namespace RalvaVia.Forms
 		}
 
 		/// <summary>
-		/// W przypadku klikniêcia na kolumnê z kalkulacji wywo³ywane jest okno wyboru pozycji z katalogu, którego wybrana pozycja zostaje wpisana w pole dgv.
+		/// W przypadku kliknięcia na kolumnę z kalkulacji wywoływane jest okno wyboru pozycji z katalogu, którego wybrana pozycja zostaje wpisana w pole dgv.
 		/// </summary>
 		private void onDgvRelations_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
 		{
@@ -106,7 +106,7 @@ namespace RalvaVia.Forms
 		}
 
 		/// <summary>
-		/// Okno zosta³o zamkniête - zaznaczono to.
+		/// Okno zostało zamknięte - zaznaczono to.
 		/// </summary>
 		private void onKtlg_FormClosed(object sender, FormClosedEventArgs e)
 		{
@@ -114,7 +114,7 @@ namespace RalvaVia.Forms
 		}
 
 		/// <summary>
-		/// Pobranie zaznaczonej pozycji z Katalogu i wpisanie jej w aktualnie zaznaczon¹ komórkê w Dgv.
+		/// Pobranie zaznaczonej pozycji z Katalogu i wpisanie jej w aktualnie zaznaczoną komórkę w Dgv.
 		/// </summary>
 		private void onKtlg_AddObmiar(object sender, EventArgs e)
 		{
@@ -158,13 +158,13 @@ namespace RalvaVia.Forms
 		#region methods
 
 		/// <summary>
-		/// Zapisanie ustawieñ.
+		/// Zapisanie ustawień.
 		/// </summary>
 		private void SaveSettings()
 		{
 			try
 			{
-				// mo¿liwe Pe5Typey:
+				// możliwe Pe5Typey:
 				Settings.Default.Pe5Type4 = 
 					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(4)).CategoryInKalkulacje;
 				Settings.Default.Pe5Type5 = 
@@ -213,7 +213,7 @@ namespace RalvaVia.Forms
 		}
 
 		/// <summary>
-		/// Wczytanie ustawieñ.
+		/// Wczytanie ustawień.
 		/// </summary>
 		private void LoadSettings(Pe5ToCalculationsDataRelations relations)
 		{
@@ -311,7 +311,7 @@ namespace RalvaVia.Forms
 
 		/// <summary>
 		/// Clean up any resources being used.
-		/// - dispose niszczy przypisane komponenty i u¿yte zasoby zdefiniowane w InitializeComponent
+		/// - dispose niszczy przypisane komponenty i użyte zasoby zdefiniowane w InitializeComponent
 		/// </summary>
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)

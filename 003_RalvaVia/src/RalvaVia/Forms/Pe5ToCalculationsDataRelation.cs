@@ -3,7 +3,7 @@ using System;
 namespace RalvaVia.Forms
 {
 	/// <summary>
-	/// Klasa reprezentuj¹ca relacjê pomiêdzy nazw¹ pomiaru w formacie Pe5 i wartoœci¹ w kalkulacjach.
+	/// Klasa reprezentująca relację pomiędzy nazwą pomiaru w formacie Pe5 i wartością w kalkulacjach.
 	/// </summary>
 	class Pe5ToCalculationsDataRelation
 	{
@@ -28,7 +28,7 @@ namespace RalvaVia.Forms
 		}
 
 		/// <summary>
-		/// To co jest przekazywane do kalkulacji zostaje wyodrêbnione (ID_KAT lub jego brak)
+		/// To co jest przekazywane do kalkulacji zostaje wyodrębnione (ID_KAT lub jego brak)
 		/// </summary>
 		public string KalkulacjeCategoryID()
 		{

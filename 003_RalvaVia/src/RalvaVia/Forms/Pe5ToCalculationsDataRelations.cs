@@ -31,7 +31,7 @@ namespace RalvaVia.Forms
 					rel.NameInPe5 = pe5Type;
 					rel.CategoryInKalkulacje = string.Empty;
 					// Without a settings property of this name the category stays empty.
-					if(RalvaVia.Properties.Settings.Default.Properties[pe5TypeKey] != null)// wartoœæ we w³asciwoœciach musi istnieæ
+					if(RalvaVia.Properties.Settings.Default.Properties[pe5TypeKey] != null)// wartość we własciwościach musi istnieć
 					{
 						// This is the designer default, not the saved user value;
 						// FormImportPe5.LoadSettings overwrites it.

@@ -8,12 +8,12 @@ using System.Windows.Forms;
 namespace RalvaVia.Printing
 {
     /// <summary>
-    /// W tej klasie znajduj¹ siê wszystkie statyczne metody, które s¹ wykorzystane w metodzie Print.
+    /// W tej klasie znajdują się wszystkie statyczne metody, które są wykorzystane w metodzie Print.
     /// </summary>
     class PrintInstruction
     {
 
-        //robocze zmienne wski¹zniki znajduj¹ce siê na stronie wydruku
+        //robocze zmienne wskiązniki znajdujące się na stronie wydruku
         internal static Drawing.Printing.PrintPageEventArgs printPageEvtArgs;
         //parametry wydruku 
         internal static PrintParameters printParameters;
@@ -21,7 +21,7 @@ namespace RalvaVia.Printing
         internal static Drawing.RectangleF printArea;
         internal static int pageNumber = 0;
 
-        //przekazuje informacje o korenkom i ³¹czeniu tabel
+        //przekazuje informacje o korenkom i łączeniu tabel
         internal static ClassTableStyle staticTableStyle = new ClassTableStyle();
 
         private static int FootHeight = 10;
@@ -90,7 +90,7 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Rysuje stopkê na dole strony
+        /// Rysuje stopkę na dole strony
         /// </summary>
         /// <param name="preview">Czy wydruk jest podgladem</param>
         /// <param name="pageNumber">Numer strony</param>
@@ -133,7 +133,7 @@ namespace RalvaVia.Printing
                                                                                         Registration.Mail, FooterFont, new Drawing.SolidBrush(Drawing.Color.DarkGray), numberRect, numberFormat);
         }
         /// <summary>
-        /// Rysuje ramkê o okreœlonej œcie¿ce
+        /// Rysuje ramkę o określonej ścieżce
         /// </summary>
         /// <param name="area">Obszar</param>
         /// <param name="style">Typ ramki</param>
@@ -141,7 +141,7 @@ namespace RalvaVia.Printing
         {
 
             Drawing.Color BorderColor = Drawing.Color.Black;
-            //Rysuje ramkê
+            //Rysuje ramkę
             switch (style.Border)
             {
                 case BorderType.Empty:
@@ -164,7 +164,7 @@ namespace RalvaVia.Printing
                     printPageEvtArgs.Graphics.DrawRectangle(new Drawing.Pen(BorderColor), area.X, area.Y, area.Width, area.Height);
 
 
-                    //-- Œwiat³o dla efektu przestrzennego --
+                    //-- Światło dla efektu przestrzennego --
                     BorderColor = ControlPaint.Light(BorderColor, 1.5f);
 
                     area.Width += (lineWidth / 2);
@@ -245,11 +245,11 @@ namespace RalvaVia.Printing
         /// <summary>
         /// Na podstawie wymiarów obszaru oraz podanych parametrów zwraca liczbe znaków
         /// </summary>
-        /// <param name="maximumHeight">Maksymalna wysokoœæ obszaru</param>
+        /// <param name="maximumHeight">Maksymalna wysokość obszaru</param>
         /// <param name="parameters">Styl tekstu</param>
         /// <param name="border">rodzaj obramowania</param>
-        /// <param name="customPadding">Margines wewnêtrzny</param>
-        /// <param name="characterCount">iloœæ znaków, która zosta³a wpisana w obszar</param>
+        /// <param name="customPadding">Margines wewnętrzny</param>
+        /// <param name="characterCount">ilość znaków, która została wpisana w obszar</param>
         internal static void PrintTextCharacterCount(float maximumHeight, TextBlock parameters, BorderType border, float customPadding, out int characterCount)
         {
             float padding = customPadding;
@@ -262,56 +262,56 @@ namespace RalvaVia.Printing
             // border gives (5 + 10) * 2 = 30 off width and height.
             padding *= 2;
 
-            //Okreœlanie miejsca startowego rysowania ³añcucha
+            //Określanie miejsca startowego rysowania łańcucha
             Drawing.SizeF area = new Drawing.SizeF(parameters.width_pix, maximumHeight);
             area.Height -= padding;
             area.Width -= padding;
             int linesCount;
 
-            //Pobiera iloœæ znaków w tekœcie
+            //Pobiera ilość znaków w tekście
             printPageEvtArgs.Graphics.MeasureString(parameters.text, parameters.font, area, parameters.format, out characterCount, out linesCount);
         }
 
         /// <summary>
-        /// Drukuje tekst na podanym obszarze, wy¿szoœæ tekstu wynika z jego wielkoœci oraz minimalnej wysokoœci, która równa siê temu, co w innych kolumnach
+        /// Drukuje tekst na podanym obszarze, wyższość tekstu wynika z jego wielkości oraz minimalnej wysokości, która równa się temu, co w innych kolumnach
         /// </summary>
         /// <param name="startX">Rzeczywisty start w osi X</param>
         /// <param name="startY">Rzeczywisty start w osi Y</param>
-        /// <param name="parameters">Kolejne czêœci tekstu - ka¿da czêœc tekstu jest rysowana jedna pod druga</param>        
+        /// <param name="parameters">Kolejne części tekstu - każda częśc tekstu jest rysowana jedna pod druga</param>        
         /// <param name="style">Rodzaj obramowania</param>
-        /// <param name="backgroundColor">Kolor t³a</param>
-        /// <param name="minimumHeight">Minimalna wspólna dla kolumny wysokoœc wszytskich kom¹rek kolumny</param>
+        /// <param name="backgroundColor">Kolor tła</param>
+        /// <param name="minimumHeight">Minimalna wspólna dla kolumny wysokośc wszytskich komąrek kolumny</param>
         /// <param name="customPadding">Dodatkowe padding tekstu w pixelach</param>
-        /// <returns>Maksymalna wysokoœæ kolumny</returns>
+        /// <returns>Maksymalna wysokość kolumny</returns>
         internal static float PrintText(float startX, float startY, List<TextBlock> parameters, PrintingStyle style, Drawing.Color backgroundColor, float minimumHeight, float customPadding)
         {
             float padding = customPadding;
 
             if (style.Border == BorderType.Telbetor3D)
                 padding += 10;
-            //Okreœlanie miejsca startowego rysowania ³añcucha
+            //Określanie miejsca startowego rysowania łańcucha
             float y = startY + padding;
 
             float maxWidth = 0;
 
             startX += padding;
 
-            //Rysuje kolejne fragmenty ³añcucha
+            //Rysuje kolejne fragmenty łańcucha
             for (int a = 0; a < parameters.Count; a++)
             {
-                //Szerokoœæ obszaru
+                //Szerokość obszaru
                 float width = parameters[a].width_pix - (padding * 2);
                 if (width > maxWidth)
                     maxWidth = width;
 
-                //Sprawdza wysokoœæ obszaru
+                //Sprawdza wysokość obszaru
                 float height = TextSize(parameters[a].text, parameters[a].font, new Drawing.SizeF(width, 0), parameters[a].format).Height;
                 // minimumHeight applies per block only when there is a single block; with several
                 // blocks it only applies to the whole cell below.
                 if (parameters.Count == 1 && minimumHeight > height)
                     height = minimumHeight;
 
-                //Rysuje ³añcuch
+                //Rysuje łańcuch
                 Drawing.RectangleF area = new Drawing.RectangleF(startX, y, width, height);
                 Drawing.SolidBrush myBrush = new Drawing.SolidBrush(backgroundColor);
                 printPageEvtArgs.Graphics.FillRectangle(myBrush, area);
@@ -320,7 +320,7 @@ namespace RalvaVia.Printing
             }
             // Adds the bottom padding; y already includes the top padding.
             float height2 = y - startY + padding;
-            //Korekta wysokoœci komórki wzglêdem podanej wartoœci
+            //Korekta wysokości komórki względem podanej wartości
             if (height2 < minimumHeight)
                 height2 = minimumHeight;
 
@@ -328,7 +328,7 @@ namespace RalvaVia.Printing
             // original startX.
             Drawing.RectangleF area2 = new Drawing.RectangleF(startX - padding, startY, maxWidth + (2 * padding), height2);
 
-            //Rysuje ramkê
+            //Rysuje ramkę
             PrintBorder(area2, style);
             // Returns the bottom Y of the cell, not its height, despite the documented return
             // value.
@@ -336,16 +336,16 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Drukuje tekst na podanym obszarze o okreœlonych parametrach
+        /// Drukuje tekst na podanym obszarze o określonych parametrach
         /// </summary>
         /// <param name="startX">Rzeczywisty start w osi X</param>
         /// <param name="startY">Rzeczywisty start w osi Y</param>
         /// <param name="parametry">Parametry drukowania tekstu</param>        
         /// <param name="style">Rodzaj obramowania</param>
-        /// <param name="backgroundColor">Kolor t³a</param>
-        /// <param name="minimumHeight">Minimalna wspólna dla kolumny wysokoœc wszytskich kom¹rek kolumny</param>
+        /// <param name="backgroundColor">Kolor tła</param>
+        /// <param name="minimumHeight">Minimalna wspólna dla kolumny wysokośc wszytskich komąrek kolumny</param>
         /// <param name="customPadding">Dodatkowe padding tekstu w pixelach</param>
-        /// <returns>wysokoœæ wiersza</returns>
+        /// <returns>wysokość wiersza</returns>
         internal static float PrintText(float startX, float startY, TextBlock parametry, PrintingStyle style, Drawing.Color backgroundColor, float minimumHeight, float customPadding)
         {
             List<TextBlock> tekst = new List<TextBlock>();
@@ -354,29 +354,29 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Drukuje tekst na podanym obszarze, wy¿szoœæ tekstu wynika z jego wielkoœci oraz minimalnej wysokoœci, która równa siê temu, co w innych kolumnach
+        /// Drukuje tekst na podanym obszarze, wyższość tekstu wynika z jego wielkości oraz minimalnej wysokości, która równa się temu, co w innych kolumnach
         /// </summary>
         /// <param name="startX">Rzeczywisty start w osi X</param>
         /// <param name="startY">Rzeczywisty start w osi Y</param>
         /// <param name="parameters">Parametry tekstu</param>                
         /// <param name="style">Rodzaj obramowania</param>
-        /// <param name="minimumHeight">Minimalna wspólna dla kolumny wysokoœc wszytskich kom¹rek kolumny</param>
+        /// <param name="minimumHeight">Minimalna wspólna dla kolumny wysokośc wszytskich komąrek kolumny</param>
         /// <param name="customPadding">Dodatkowe padding tekstu w pixelach</param>
-        /// <returns>Maksymalna wysokoœæ kolumny</returns>
+        /// <returns>Maksymalna wysokość kolumny</returns>
         internal static float PrintText(float startX, float startY, List<TextBlock> parameters, PrintingStyle style, float minimumHeight, float customPadding)
         {
             return PrintText(startX, startY, parameters, style, Drawing.Color.White, minimumHeight, customPadding);
         }
 
         /// <summary>
-        /// Pobiera wysokoœæ tekstu na podstawie jego stylu, nie rysuje niczego
+        /// Pobiera wysokość tekstu na podstawie jego stylu, nie rysuje niczego
         /// </summary>
         /// <param name="startx">Rzeczywisty start w osi X</param>        
         /// <param name="parametry">Parametry tekstu</param>                
         /// <param name="style">Rodzaj obramowania</param>
-        /// <param name="minimumHeight">Minimalna wspólna dla kolumny wysokoœc wszytskich kom¹rek kolumny</param>
+        /// <param name="minimumHeight">Minimalna wspólna dla kolumny wysokośc wszytskich komąrek kolumny</param>
         /// <param name="customPadding">Dodatkowe padding tekstu w pixelach</param>
-        /// <returns>Maksymalna wysokoœæ kolumny</returns>
+        /// <returns>Maksymalna wysokość kolumny</returns>
         internal static float PrintTextHeight(float startx, TextBlock parametry, PrintingStyle style, float minimumHeight, float customPadding)
         {
             float padding = customPadding;
@@ -386,7 +386,7 @@ namespace RalvaVia.Printing
 
             float maxWidth = 0;
 
-            //Szerokoœæ obszaru
+            //Szerokość obszaru
             float width = parametry.width_pix - (padding * 2);
             if (width > maxWidth)
                 maxWidth = width;
@@ -404,13 +404,13 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Drukuje tekst na podanym obszarze o okreœlonych parametrach
+        /// Drukuje tekst na podanym obszarze o określonych parametrach
         /// </summary>
         /// <param name="startX">Rzeczywisty start w osi X</param>
         /// <param name="startY">Rzeczywisty start w osi Y</param>
         /// <param name="parametry">Parametry drukowania tekstu</param>        
         /// <param name="style">Rodzaj obramowania</param>
-        /// <returns>wysokoœæ wiersza</returns>
+        /// <returns>wysokość wiersza</returns>
         internal static float PrintText(float startX, float startY, TextBlock parametry, PrintingStyle style, float minimumHeight, float customPadding)
         {
             List<TextBlock> tekst = new List<TextBlock>();
@@ -420,13 +420,13 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Drukuje tekst na podanym obszarze o okreœlonych parametrach
+        /// Drukuje tekst na podanym obszarze o określonych parametrach
         /// </summary>
         /// <param name="startX">Rzeczywisty start w osi X</param>
         /// <param name="startY">Rzeczywisty start w osi Y</param>
         /// <param name="parametry">Parametry drukowania tekstu</param>        
         /// <param name="style">Rodzaj obramowania</param>        
-        /// <returns>wysokoœæ wiersza</returns>
+        /// <returns>wysokość wiersza</returns>
         internal static float PrintTextInBox(float startX, float startY, TextBlock parametry, PrintingStyle style, float minimumHeight, float customPadding)
         {
             List<TextBlock> tekst = new List<TextBlock>();
@@ -438,36 +438,36 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Drukuje tekst na podanym obszarze o okreœlonych parametrach
+        /// Drukuje tekst na podanym obszarze o określonych parametrach
         /// </summary>
         /// <param name="printArea">Obszar wydruku</param>
         /// <param name="textStyle">Parametry drukowania tekstu</param>        
         /// <param name="style">Rodzaj obramowania</param>        
-        /// <returns>wysokoœæ wiersza</returns>
+        /// <returns>wysokość wiersza</returns>
         internal static float PrintTextInBox(Drawing.RectangleF printArea, TextBlock textStyle, PrintingStyle style, int padding)
         {
-            //Kompensacja paddingu wewnêtrznego analogicznie jak na rysunku
+            //Kompensacja paddingu wewnętrznego analogicznie jak na rysunku
             if (style.Border == BorderType.Telbetor3D)
                 padding += 10;
-            //Przesuniêcie o paddingi wewnêtrzne
+            //Przesunięcie o paddingi wewnętrzne
             printArea.Offset(padding, padding);
             printArea.Height -= (padding * 2);
             printArea.Width -= (padding * 2);
-            //rysowanie ³añcucha
+            //rysowanie łańcucha
             DrawString(textStyle.text, textStyle.font, new Drawing.SolidBrush(textStyle.color), printArea, textStyle.format);
             // Bottom of the inner area, which is padding above the outer rectangle's bottom.
             return printArea.Bottom;
         }
 
         /// <summary>
-        /// Wypisuje podan¹ etykiete i wartoœæ w odpowiednich pozycjach
+        /// Wypisuje podaną etykiete i wartość w odpowiednich pozycjach
         /// </summary>
         internal static float PrintLabelAndText(float startX, float startY, TextBlock label, TextBlock text, float maxWidth, PrintingStyle style, float minimumHeight)
         {
-            //Pobiera wielkoœæ etykiety
+            //Pobiera wielkość etykiety
             Drawing.SizeF SizeLable = TextSize(label.text, label.font, new Drawing.SizeF(label.width_pix, 0), label.format);
 
-            //Obszar wartoœci
+            //Obszar wartości
             Drawing.SizeF SizeValue = TextSize(text.text, text.font, new Drawing.SizeF(maxWidth - SizeLable.Width, 0), text.format);
 
             Drawing.SizeF SizeRequired = new Drawing.SizeF(maxWidth, SizeLable.Height);
@@ -483,13 +483,13 @@ namespace RalvaVia.Printing
             DrawString(label.text, label.font, new Drawing.SolidBrush(label.color), area, label.format);
             #endregion
 
-            #region Wypisywanie wartoœci
-            //Wypisuje wartoœc
+            #region Wypisywanie wartości
+            //Wypisuje wartośc
             area = new Drawing.RectangleF(startX + SizeLable.Width, startY, SizeValue.Width, SizeValue.Height);
 
             DrawString(text.text, text.font, new Drawing.SolidBrush(text.color), area, text.format);
             #endregion
-            //Rysuje ramkê
+            //Rysuje ramkę
             PrintBorder(new Drawing.RectangleF(startX, startY, SizeRequired.Width, SizeRequired.Height), style);
             return startY + SizeRequired.Height;
         }
@@ -505,7 +505,7 @@ namespace RalvaVia.Printing
 
         internal static float PrintLabel(float startX, float startY, TextBlock label, PrintingStyle style, float minimumHeight, Drawing.Color backColor)
         {
-            //Pobiera wielkoœæ etykiety
+            //Pobiera wielkość etykiety
             Drawing.SizeF SizeLable = new Drawing.SizeF(TextSize(label.text, label.font, new Drawing.SizeF(label.width_pix, 0), label.format));
 
             // The label always takes its full configured width, not the measured one, so labels in
@@ -514,7 +514,7 @@ namespace RalvaVia.Printing
             if (SizeLable.Height < minimumHeight)
                 SizeLable.Height = minimumHeight;
 
-            //Rysuje pole oraz etykietê
+            //Rysuje pole oraz etykietę
 
             Drawing.RectangleF area = new Drawing.RectangleF(startX, startY, SizeLable.Width, SizeLable.Height);
             printPageEvtArgs.Graphics.FillRectangle(new Drawing.SolidBrush(backColor), area);
@@ -529,10 +529,10 @@ namespace RalvaVia.Printing
         /// </summary>        
         internal static float PrintCheckBox(float startX, float startY, TextBlock text, bool BoxChecked, float maxWidth, PrintingStyle style, float minimumHeight, bool firstBox, bool secendElementToRight, float secendElementOffset)
         {
-            //Pobiera wielkoœæ etykiety
+            //Pobiera wielkość etykiety
             Drawing.SizeF SizeBox = TextSize(trueChar, text.font, new Drawing.SizeF(0, 0), text.format);
 
-            //Obszar wartoœci
+            //Obszar wartości
             Drawing.SizeF SizeValue = TextSize(text.text, text.font, new Drawing.SizeF(maxWidth - SizeBox.Width, 0), text.format);
 
             Drawing.SizeF SizeRequired = new Drawing.SizeF(maxWidth, SizeValue.Height);
@@ -544,13 +544,13 @@ namespace RalvaVia.Printing
             SizeBox.Height = SizeRequired.Height;
             SizeValue.Height = SizeRequired.Height;
 
-            //wyœrodkowuje tekst
+            //wyśrodkowuje tekst
             text.format.LineAlignment = Drawing.StringAlignment.Center;
 
             Drawing.RectangleF area = new Drawing.RectangleF();
             // Two passes: the first draws whichever element comes first, the second positions the
             // other element relative to the first or to the right edge.
-            for (int a = 1; a <= 2; a++) //Dwa etapy - trzeba dopasowaæ wysokoœci
+            for (int a = 1; a <= 2; a++) //Dwa etapy - trzeba dopasować wysokości
             {
 
                 string textToPrint;
@@ -692,7 +692,7 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Drukuje tak¹ wysokoœci jak inne wiersze w tabeli
+        /// Drukuje taką wysokości jak inne wiersze w tabeli
         /// </summary>
         internal static float PrintFakturaSumaTable(DataTable dataTable, float startX, float startY, float Width)
         {
@@ -760,16 +760,16 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Drukuje tabelê na podanym obszarze. Tabela jest zdefiniowana w parametrach
+        /// Drukuje tabelę na podanym obszarze. Tabela jest zdefiniowana w parametrach
         /// </summary>        
-        /// <param name="Width">Szerokoœæ zestawu kolumn</param>
+        /// <param name="Width">Szerokość zestawu kolumn</param>
         internal static float PrintStaticTable(List<TableColumn> ColumnsList, DataTable dataTable,
                                         float startX, float startY, float Width, float minimumRowHeight,
                                         int startRow, out int lastRow, PrintingStyle style, bool printLineDelimeter)
         {
-            //Szereokoœæ zestawu
+            //Szereokość zestawu
             float sumOfWidth = 0;
-            //Pocz¹tek
+            //Początek
             float yPosition = startY;
             float xPosition = startX;
 
@@ -796,9 +796,9 @@ namespace RalvaVia.Printing
 
         internal static float PrintSumaTable(DataTable dataTable, float startX, float startY, float Width)
         {
-            //Szereokoœæ zestawu
+            //Szereokość zestawu
             float sumOfWidth = 0;
-            //Pocz¹tek
+            //Początek
             float yPosition = startY;
             float xPosition = startX;
             float minimumRowHeight = 10f;
@@ -835,12 +835,12 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Rysuje obrawenie, t³o, oraz zwraca pozostawian¹ wysokoœc po rysowaniu komórek
+        /// Rysuje obrawenie, tło, oraz zwraca pozostawianą wysokośc po rysowaniu komórek
         /// </summary>
         /// <param name="backgroundColor"></param>
         private static float PrintStaticHeader(List<TableColumn> listaKolumn, float przelicznik, float XPosition, float YPosition, float Width, Drawing.Color backgroundColor)
         {
-            //Rysowanie nag³ówka
+            //Rysowanie nagłówka
 
             float headerHeight = GetHeaderHeight(listaKolumn, przelicznik);
 
@@ -851,11 +851,11 @@ namespace RalvaVia.Printing
             return headerHeight;
         }
         /// <summary>
-        /// Drukuje nag³ówek tabeli u¿ywaj¹c podanego stylu tabeli (powinnien byæ u¿ywany class tableStyle lub jego pochodne)
+        /// Drukuje nagłówek tabeli używając podanego stylu tabeli (powinnien być używany class tableStyle lub jego pochodne)
         /// </summary>
         private static float PrintCustomHeader(List<TableColumn> listaKolumn, float przelicznik, float XPosition, float YPosition, float Width, Drawing.Font font, PrintingStyle colors)
         {
-            //Rysowanie nag³ówka
+            //Rysowanie nagłówka
 
             float headerHeight = 0;
 
@@ -868,7 +868,7 @@ namespace RalvaVia.Printing
 
         private static float DrawCustomCells(List<TableColumn> listaKolumn, float przelicznik, float XPosition, float YPosition, Drawing.Font font, float headerHeight, Drawing.Color BorderColor)
         {
-            //Rysuje pojedyncze komórki nag³ówka
+            //Rysuje pojedyncze komórki nagłówka
             for (int a = 0; a < listaKolumn.Count; a++)
             {
                 float width = (float)listaKolumn[a].MinimumWidth * przelicznik;
@@ -897,11 +897,11 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Pobiera wysokoœæ nag³ówka (jako najwiêksza)
+        /// Pobiera wysokość nagłówka (jako największa)
         /// </summary>
         private static float GetHeaderHeight(List<TableColumn> listaKolumn, float przelicznik)
         {
-            //Pobranie wysokoœci nag³ówka
+            //Pobranie wysokości nagłówka
             float headerHeight = 0;
 
             for (int a = 0; a < listaKolumn.Count; a++)
@@ -918,7 +918,7 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Rysuje wiersze, zwraca wysokoœc pozosta³¹
+        /// Rysuje wiersze, zwraca wysokośc pozostałą
         /// </summary>
         private static float PrintRows(List<TableColumn> listaKolumn, DataTable tabela, float przelicznik, float XPosition, float YPosition, float Width, float minimumRowHeight)
         {
@@ -927,7 +927,7 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Rysuje wiersze, zwraca wysokoœc pozosta³¹
+        /// Rysuje wiersze, zwraca wysokośc pozostałą
         /// </summary>
         private static float PrintRows(List<TableColumn> listaKolumn, DataTable table, Drawing.Color borderColor, float przelicznik, float XPosition, float YPosition, float Width, float minimumRowHeight, int startRow, out int lastRow)
         {
@@ -952,7 +952,7 @@ namespace RalvaVia.Printing
                 List<object> texts = new List<object>();
                 float rowHeight = GetRowHeight(listaKolumn, table, przelicznik, minimumRowHeight, tableRowNumber, texts);
 
-                //Sprawdza, czy wiersz mieœci siê jeszcze na stronie
+                //Sprawdza, czy wiersz mieści się jeszcze na stronie
                 if (EnoughSpaceToDrawRow(YPosition, offset, rowHeight) == true)
                 {
                     DrawRaw(font1, listaKolumn, przelicznik, XPosition, YPosition, Width, ref lastRow, offset, pen, tableRowNumber, texts, rowHeight);
@@ -1022,12 +1022,12 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Rysuje pionowe linie ³¹czce kolumny
+        /// Rysuje pionowe linie łączce kolumny
         /// </summary>
         private static float DrawVerticalTableLines(List<TableColumn> listaKolumn, float przelicznik, float XPosition, float YPosition, Offset offset, Drawing.Pen pen)
         {
             float calcXOffset = 0;
-            //Rysownaie pionowych linii ³¹czacych kolumny, zwrócenie Szerokoœci
+            //Rysownaie pionowych linii łączacych kolumny, zwrócenie Szerokości
             for (int columnNumber = 0; columnNumber < listaKolumn.Count; columnNumber++)
             {
                 // One line at the left of each column, then one more after the loop for the right
@@ -1044,7 +1044,7 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Sprawdza, czy wiersz mieœci siê jeszcze na stronie
+        /// Sprawdza, czy wiersz mieści się jeszcze na stronie
         /// </summary>
         private static bool EnoughSpaceToDrawRow(float YPosition, Offset offset, float rowHeight)
         {
@@ -1063,12 +1063,12 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Pobiera wysokoœæ wiersza
+        /// Pobiera wysokość wiersza
         /// </summary>
         private static float GetRowHeight(List<TableColumn> listaKolumn, DataTable table, float przelicznik, float minimumRowHeight, int rowIndex, List<object> texts)
         {
             float rowHeight = 0;
-            //Pobiera wszytskie wartoœci komórek z displayName w wierszu
+            //Pobiera wszytskie wartości komórek z displayName w wierszu
             for (int a = 0; a < listaKolumn.Count; a++)
             {
                 string displayNameInColumn = listaKolumn[a].Name;
@@ -1077,14 +1077,14 @@ namespace RalvaVia.Printing
                 // index, so both must use the same column list.
                 texts.Add(text);
                 float currentHeight = 0;
-                //Pobiera wysokoœæ (y) komórki wynikaj¹c ze wielkoœci tekstu
+                //Pobiera wysokość (y) komórki wynikając ze wielkości tekstu
                 currentHeight = printPageEvtArgs.Graphics.MeasureString(text, staticTableStyle.tableFont, Convert.ToInt32(listaKolumn[a].MinimumWidth * przelicznik)).Height;
 
                 if (currentHeight > rowHeight)
                     rowHeight = currentHeight;
 
             }
-            //Korekta wysokoœci komórki wzglêdem podanej wartoœci
+            //Korekta wysokości komórki względem podanej wartości
 
             if (rowHeight < minimumRowHeight)
                 rowHeight = minimumRowHeight;
@@ -1093,11 +1093,11 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Rysuje t³o i ramkê wiersza
+        /// Rysuje tło i ramkę wiersza
         /// </summary>
         private static void DrawRowBorder(float XPosition, float YPosition, float Width, Offset offset, Drawing.Pen pen, float rowHeight)
         {
-            //Rysuje prostok¹t wiersza
+            //Rysuje prostokąt wiersza
             printPageEvtArgs.Graphics.FillRectangle
                 (
                     new Drawing.SolidBrush(staticTableStyle.tableBackground),
@@ -1133,7 +1133,7 @@ namespace RalvaVia.Printing
                         new Drawing.SolidBrush(staticTableStyle.tableFontColor),
                         area, formatColumn1
                     );
-                //Zwiêksza X-offset tak by ka¿da kolumna by³a rysowana we w³asnym obszarze
+                //Zwiększa X-offset tak by każda kolumna była rysowana we własnym obszarze
                 xOffset += columnWidth;
             }
         }
@@ -1190,7 +1190,7 @@ namespace RalvaVia.Printing
         }
 
         /// <summary>
-        /// Rysuje obraz dopasowuj¹c go do podanego obszaru
+        /// Rysuje obraz dopasowując go do podanego obszaru
         /// </summary>
         /// <param name="gg"></param>
         /// <param name="image"></param>
@@ -1214,11 +1214,11 @@ namespace RalvaVia.Printing
 
             //Odczytuje wymiary obszaru
             Drawing.RectangleF areaTotalPicture = area;
-            //Przelicza tak by obraz zosta³ wyrysowany pomniejszony wzglêdem wymiarów oraz przelicznika
+            //Przelicza tak by obraz został wyrysowany pomniejszony względem wymiarów oraz przelicznika
             areaTotalPicture.Width = image.Width * przelicznik;
             areaTotalPicture.Height = image.Height * przelicznik;
 
-            //Jeœli obszar XY nie jest taki sam koryguje wspó³rzêdne (wyœrodkowywuje obraz)
+            //Jeśli obszar XY nie jest taki sam koryguje współrzędne (wyśrodkowywuje obraz)
             if (areaTotalPicture.Width != area.Width)
                 areaTotalPicture.X += (area.Width - areaTotalPicture.Width) / 2;
             // Centres vertically inside the area; in the example above the 50-high image is moved

@@ -11,7 +11,7 @@ namespace RalvaVia.Printing.KomponentsFiles
         private string _name;
 
         /// <summary>
-        /// Nazwa materiału g³ównego
+        /// Nazwa materiału głównego
         /// </summary>
         public string name
         {
@@ -21,7 +21,7 @@ namespace RalvaVia.Printing.KomponentsFiles
         private float _count;
 
         /// <summary>
-        /// Iloœæ materia³u
+        /// Ilość materiału
         /// </summary>
         public float count
         {
@@ -31,7 +31,7 @@ namespace RalvaVia.Printing.KomponentsFiles
         private string _unit;
 
         /// <summary>
-        /// Jednostka materia³u
+        /// Jednostka materiału
         /// </summary>
         public string unit
         {
@@ -41,7 +41,7 @@ namespace RalvaVia.Printing.KomponentsFiles
         private float _value;
 
         /// <summary>
-        /// Wartoœæ materia³u
+        /// Wartość materiału
         /// </summary>
         public float value
         {
@@ -52,10 +52,10 @@ namespace RalvaVia.Printing.KomponentsFiles
         /// <summary>
         /// Konstruktor
         /// </summary>
-        /// <param name="name">nazwa materia³u</param>
-        /// <param name="count">iloœæ</param>
+        /// <param name="name">nazwa materiału</param>
+        /// <param name="count">ilość</param>
         /// <param name="unit">jednostka</param>
-        /// <param name="value">wartoœæ</param>
+        /// <param name="value">wartość</param>
         public DataTableStruct(string name, float count,
             string unit, float value)
         {
