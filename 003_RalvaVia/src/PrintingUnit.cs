@@ -131,7 +131,7 @@ public class PrintingUnit
             value = Convert.ToDecimal(Decimal.ToDouble(value) * Math.Pow(10, (int)prefix -(int) newPrefix));
             valueString = value.ToString(formatString) +" ";
             // A zero-valued prefix writes no prefix letter.
-            if ((int)newPrefix != 0)
+            if (newPrefix != EnumPrefix.NaN)
             {valueString += newPrefix.ToString();}
             valueString += unit.ToString();
             return valueString;
@@ -143,7 +143,7 @@ public class PrintingUnit
 
     internal static decimal ConvertFromTo(decimal value, EnumPrefix oldPrefix, EnumPrefix newPrefix)
     {
-        return value = Convert.ToDecimal(Decimal.ToDouble(value) * Math.Pow(10, (int)oldPrefix - (int)newPrefix));
+        return Convert.ToDecimal(Decimal.ToDouble(value) * Math.Pow(10, (int)oldPrefix - (int)newPrefix));
     }
     internal static string ConvertFromTo(decimal value, EnumPrefix oldPrefix, EnumPrefix newPrefix,string formatString)
     {
