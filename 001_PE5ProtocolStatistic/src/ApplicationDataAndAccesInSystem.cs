@@ -12,8 +12,8 @@ using System.Security.AccessControl;
 class ApplicationDataAndAccesInSystem
 {
     /// <summary>
-    /// For every account that already has an explicit rule on the file, adds a FullControl allow
-    /// rule. Inherited rules are skipped. Does nothing for a missing file, on Windows versions
+    /// For every account that already has an inherited rule on the file, adds a FullControl allow
+    /// rule. Explicit rules are skipped. Does nothing for a missing file, on Windows versions
     /// earlier than 6, or on Mono under Unix, which has no Windows ACLs.
     /// </summary>
     internal static void SetFileAttributes(string plik)
@@ -24,7 +24,7 @@ class ApplicationDataAndAccesInSystem
         if (currentVersion.Major < 6 || Environment.OSVersion.Platform == PlatformID.Unix)
             return;
         FileSecurity _FileSecurity = File.GetAccessControl(plik);
-        // Arguments false, true: explicit rules only, not inherited ones, with identities resolved
+        // Arguments false, true: inherited rules only, not explicit ones, with identities resolved
         // to account names.
         AuthorizationRuleCollection acl = _FileSecurity.GetAccessRules(false, true, typeof(NTAccount));
         foreach (FileSystemAccessRule ace in acl)
