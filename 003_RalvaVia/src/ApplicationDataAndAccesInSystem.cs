@@ -26,20 +26,20 @@ class ApplicationDataAndAccesInSystem
         {
             return;
         }
-        FileSecurity plikZabbezpieczenia = File.GetAccessControl(plik);
+        FileSecurity zabezpieczeniaPliku = File.GetAccessControl(plik);
         // Explicit rules are excluded and inherited ones included, so only identities inherited
         // from the parent are widened.
-        AuthorizationRuleCollection pracowniczeZasady =
-                plikZabbezpieczenia.GetAccessRules(false, true,
+        AuthorizationRuleCollection zasady =
+                zabezpieczeniaPliku.GetAccessRules(false, true,
                                             typeof(System.Security.Principal.NTAccount));
         string uzytkownicyGrupa;
-        foreach (AuthorizationRule regula in pracowniczeZasady)
+        foreach (AuthorizationRule regula in zasady)
         {                
             uzytkownicyGrupa = regula.IdentityReference.Value.ToString();
-            plikZabbezpieczenia.AddAccessRule(new FileSystemAccessRule(uzytkownicyGrupa,
+            zabezpieczeniaPliku.AddAccessRule(new FileSystemAccessRule(uzytkownicyGrupa,
             FileSystemRights.FullControl, AccessControlType.Allow));
         }
-        File.SetAccessControl(plik, plikZabbezpieczenia);
+        File.SetAccessControl(plik, zabezpieczeniaPliku);
 
     }
 
@@ -59,18 +59,18 @@ class ApplicationDataAndAccesInSystem
         {
             return;
         }
-        DirectorySecurity directoryZabbezpieczenia = Directory.GetAccessControl(directory);
-        AuthorizationRuleCollection pracowniczeZasady =
-                directoryZabbezpieczenia.GetAccessRules(false, true,
+        DirectorySecurity zabezpieczeniaFolderu = Directory.GetAccessControl(directory);
+        AuthorizationRuleCollection zasady =
+                zabezpieczeniaFolderu.GetAccessRules(false, true,
                                             typeof(System.Security.Principal.NTAccount));
         string uzytkownicyGrupa;
-        foreach (AuthorizationRule regula in pracowniczeZasady)
+        foreach (AuthorizationRule regula in zasady)
         {                
             uzytkownicyGrupa = regula.IdentityReference.Value.ToString();
-            directoryZabbezpieczenia.AddAccessRule(new FileSystemAccessRule(uzytkownicyGrupa,
+            zabezpieczeniaFolderu.AddAccessRule(new FileSystemAccessRule(uzytkownicyGrupa,
             FileSystemRights.FullControl, AccessControlType.Allow));
         }
-        Directory.SetAccessControl(directory, directoryZabbezpieczenia);
+        Directory.SetAccessControl(directory, zabezpieczeniaFolderu);
 
     }
 

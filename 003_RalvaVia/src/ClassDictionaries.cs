@@ -76,7 +76,7 @@ public class ClassDictionaries : IDisposable
                 // Entries marked default="true" are never deleted, and false is returned for them.
                 if (xml.ReadStringExactValue(dictionaryName, s, "default", "false") != "true")
                 {
-                    xml.DeletePoleWSekcji(dictionaryName, s.ToString());
+                    xml.DeletePoleWSekcji(dictionaryName, s);
                     Save();
                     return true;
                 }
@@ -121,11 +121,10 @@ public class ClassDictionaries : IDisposable
 
     private void Save()
     {
-        // True when the file does not exist yet, so attributes are set only on the file's first
-        // creation.
-        bool czy_istnieje = !System.IO.File.Exists(file);
+        // Attributes are set only when the save creates the file.
+        bool nowy_plik = !System.IO.File.Exists(file);
         xml.Save();
-        if (czy_istnieje)
+        if (nowy_plik)
         {
             ApplicationDataAndAccesInSystem.SetFileAttributes(file);
         }
