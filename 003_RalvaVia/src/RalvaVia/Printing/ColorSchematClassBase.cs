@@ -3,27 +3,27 @@ namespace RalvaVia.Printing
 {
         internal class ColorSchematClassBase
         {
-            protected bool _blackEndWhiteMode;
+            protected bool _blackAndWhiteMode;
             /// <summary>
             /// The mode is fixed at construction; the class exposes it only through a read-only
             /// property.
             /// </summary>
-            public ColorSchematClassBase(bool blackEndWhiteMode)
+            public ColorSchematClassBase(bool blackAndWhiteMode)
             {
-                _blackEndWhiteMode = blackEndWhiteMode;
+                _blackAndWhiteMode = blackAndWhiteMode;
             }
             /// <summary>
             /// Empty hook for derived colour schemes to replace colours when printing in black and
             /// white.
             /// </summary>
-            protected virtual void setBlackEndWhiteMode()
+            protected virtual void setBlackAndWhiteMode()
             {
             }
-            internal bool BlacAndWhiteMode
+            internal bool BlackAndWhiteMode
             {
                 get
                 {
-                    return _blackEndWhiteMode;
+                    return _blackAndWhiteMode;
                 }
             }
         }
@@ -33,7 +33,7 @@ namespace RalvaVia.Printing
             internal Font font = new Font("Arial", 10, FontStyle.Regular);
             internal Color fontColor = Color.Black;
             internal Color backgroundColor = Color.White;
-            internal Color borderColort = Color.Black;
+            internal Color borderColor = Color.Black;
         }
         internal class Offset
         {

@@ -23,7 +23,7 @@ namespace RalvaVia.Printing
         internal int PageCount { get { return pageCount; } }
 
         internal bool isPreview = true;
-        protected int previusIndexElement = -1;
+        protected int previousIndexElement = -1;
 
         internal CustomPrintDocument(PrintParameters _parametry)
         {

@@ -123,7 +123,7 @@ namespace RalvaVia.Printing
                         {
                             // The logo is right-aligned at its natural width. Its height is the
                             // band height minus 2, which leaves one unit clear of each rule.
-                            PrintInstruction.PrintProporionalImage(wholePage, pictureLogo.Image, printableArea, new RectangleF(printableArea.X + printableArea.Width - pictureLogo.Image.Width, tableHeader + 1, pictureLogo.Image.Width, CurrentY - tableHeader - 2));
+                            PrintInstruction.PrintProportionalImage(wholePage, pictureLogo.Image, printableArea, new RectangleF(printableArea.X + printableArea.Width - pictureLogo.Image.Width, tableHeader + 1, pictureLogo.Image.Width, CurrentY - tableHeader - 2));
                         }
 
                         // Each section handler ends by incrementing section. The enum's

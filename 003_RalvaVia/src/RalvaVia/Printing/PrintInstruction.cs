@@ -76,14 +76,14 @@ namespace RalvaVia.Printing
         /// <summary>
         /// Mierzy rozmiar tekstu przy rozdzielczosci 100 dpi
         /// </summary>
-        internal static Drawing.SizeF TextSize(string text, Drawing.Font czcionak, Drawing.SizeF boxSize, Drawing.StringFormat format)
+        internal static Drawing.SizeF TextSize(string text, Drawing.Font czcionka, Drawing.SizeF boxSize, Drawing.StringFormat format)
         {
             // Measures on a 100 dpi bitmap instead of the page Graphics so the result is the same
             // for preview and printer. Example: text measured here matches 1/100 inch page units.
             Drawing.Bitmap bitmap = new Drawing.Bitmap(10, 10);
             bitmap.SetResolution(100f, 100f);
             Drawing.Graphics graphics = Drawing.Graphics.FromImage(bitmap);
-            Drawing.SizeF size = graphics.MeasureString(text, czcionak, boxSize, format);
+            Drawing.SizeF size = graphics.MeasureString(text, czcionka, boxSize, format);
             graphics.Dispose();
             bitmap.Dispose();
             return size;
@@ -846,8 +846,8 @@ namespace RalvaVia.Printing
 
             // Uses the shared staticTableStyle colours and font, unlike PrintCustomHeader, which
             // takes them from the caller.
-            DrawHeader(staticTableStyle.tableHederBorderColor, XPosition, YPosition, Width, backgroundColor, headerHeight);
-            XPosition = DrawCustomCells(listaKolumn, przelicznik, XPosition, YPosition, staticTableStyle.tableHeaderFont, headerHeight, staticTableStyle.tableHederBorderColor);
+            DrawHeader(staticTableStyle.tableHeaderBorderColor, XPosition, YPosition, Width, backgroundColor, headerHeight);
+            XPosition = DrawCustomCells(listaKolumn, przelicznik, XPosition, YPosition, staticTableStyle.tableHeaderFont, headerHeight, staticTableStyle.tableHeaderBorderColor);
             return headerHeight;
         }
         /// <summary>
@@ -934,7 +934,7 @@ namespace RalvaVia.Printing
             Offset offset = new Offset();
             offset.X = 0;
             // Starts at 1 so the first row sits one unit below the header line. offset is shared
-            // with DrawRaw, which adds each drawn row's height, so after the loop offset.Y is the
+            // with DrawRow, which adds each drawn row's height, so after the loop offset.Y is the
             // total drawn height plus 1.
             offset.Y = 1;
             Drawing.Pen pen = new Drawing.Pen(borderColor);
@@ -955,7 +955,7 @@ namespace RalvaVia.Printing
                 //Sprawdza, czy wiersz mieści się jeszcze na stronie
                 if (EnoughSpaceToDrawRow(YPosition, offset, rowHeight) == true)
                 {
-                    DrawRaw(font1, listaKolumn, przelicznik, XPosition, YPosition, Width, ref lastRow, offset, pen, tableRowNumber, texts, rowHeight);
+                    DrawRow(font1, listaKolumn, przelicznik, XPosition, YPosition, Width, ref lastRow, offset, pen, tableRowNumber, texts, rowHeight);
                 }
                 // A row that does not fit below drawn rows ends the page, so the next page resumes
                 // at it; while none is drawn, a row too tall is passed over.
@@ -1000,7 +1000,7 @@ namespace RalvaVia.Printing
                 }
                 // No EnoughSpaceToDrawRow check here, so every sum row is drawn even past the
                 // printable area.
-                DrawRaw(font1, listaKolumn, przelicznik, XPosition, YPosition, Width, ref lastRow, offset, pen, tableRowNumber, texts, rowHeight);
+                DrawRow(font1, listaKolumn, przelicznik, XPosition, YPosition, Width, ref lastRow, offset, pen, tableRowNumber, texts, rowHeight);
 
             }
             DrawVerticalTableLines(listaKolumn, przelicznik, XPosition, YPosition, offset, pen);
@@ -1008,7 +1008,7 @@ namespace RalvaVia.Printing
 
         }
 
-        private static void DrawRaw(Drawing.Font font, List<TableColumn> listaKolumn, float przelicznik, float XPosition, float YPosition, float Width, ref int lastRow, Offset offset, Drawing.Pen pen, int rowIndex, List<object> texts, float rowHeight)
+        private static void DrawRow(Drawing.Font font, List<TableColumn> listaKolumn, float przelicznik, float XPosition, float YPosition, float Width, ref int lastRow, Offset offset, Drawing.Pen pen, int rowIndex, List<object> texts, float rowHeight)
         {
             DrawRowBorder(XPosition, YPosition, Width, offset, pen, rowHeight);
 
@@ -1196,7 +1196,7 @@ namespace RalvaVia.Printing
         /// <param name="image"></param>
         /// <param name="printableArea"></param>
         /// <param name="area"></param>
-        internal static void PrintProporionalImage(Drawing.Graphics gg, Drawing.Image image, Drawing.Rectangle printableArea, Drawing.RectangleF area)
+        internal static void PrintProportionalImage(Drawing.Graphics gg, Drawing.Image image, Drawing.Rectangle printableArea, Drawing.RectangleF area)
         {
             //Oblicza przelicznik zmiany rozmiaru poziomo/pionowo
             float przelicznikWidth = (float)area.Width / (float)image.Width;

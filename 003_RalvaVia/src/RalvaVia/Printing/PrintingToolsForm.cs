@@ -29,7 +29,7 @@ namespace RalvaVia.Printing
         }
         internal class ClassTableStyle
         {
-            internal Color tableHederBorderColor = Color.Black;
+            internal Color tableHeaderBorderColor = Color.Black;
             internal Color tableHeaderBackground = Color.Silver;
             internal Color tableHeaderFontColor = Color.Black;
             internal Font tableHeaderFont = new Font("Arial", 8, FontStyle.Bold);
