@@ -166,43 +166,43 @@ namespace RalvaVia.Forms
 			{
 				// możliwe Pe5Typey:
 				Settings.Default.Pe5Type4 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(4)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(4).CategoryInKalkulacje;
 				Settings.Default.Pe5Type5 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(5)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(5).CategoryInKalkulacje;
 				Settings.Default.Pe5Type6 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(6)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(6).CategoryInKalkulacje;
 				Settings.Default.Pe5Type7 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(7)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(7).CategoryInKalkulacje;
 				Settings.Default.Pe5Type8 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(8)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(8).CategoryInKalkulacje;
 				Settings.Default.Pe5Type9 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(9)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(9).CategoryInKalkulacje;
 				Settings.Default.Pe5Type10 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(10)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(10).CategoryInKalkulacje;
 				Settings.Default.Pe5Type11 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(11)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(11).CategoryInKalkulacje;
 				Settings.Default.Pe5Type12 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(12)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(12).CategoryInKalkulacje;
 				Settings.Default.Pe5Type13 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(13)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(13).CategoryInKalkulacje;
 				Settings.Default.Pe5Type14 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(14)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(14).CategoryInKalkulacje;
 				Settings.Default.Pe5Type15 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(15)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(15).CategoryInKalkulacje;
 				Settings.Default.Pe5Type16 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(16)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(16).CategoryInKalkulacje;
 				Settings.Default.Pe5Type17 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(17)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(17).CategoryInKalkulacje;
 				Settings.Default.Pe5Type18 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(18)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(18).CategoryInKalkulacje;
 				Settings.Default.Pe5Type19 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(19)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(19).CategoryInKalkulacje;
 				Settings.Default.Pe5Type20 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(20)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(20).CategoryInKalkulacje;
 				Settings.Default.Pe5Type21 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(21)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(21).CategoryInKalkulacje;
 				Settings.Default.Pe5Type22 = 
-					((Pe5ToCalculationsDataRelation)this.relations.GetRelationByType(22)).CategoryInKalkulacje;
+					this.relations.GetRelationByType(22).CategoryInKalkulacje;
 				// zapis relacji do pliku
 				Settings.Default.Save();
 			}
@@ -220,25 +220,25 @@ namespace RalvaVia.Forms
 			try
 			{
 				// wczytanie relacji Pe5 -> Kalkulacje
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(4)).CategoryInKalkulacje = Settings.Default.Pe5Type4;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(5)).CategoryInKalkulacje = Settings.Default.Pe5Type5;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(6)).CategoryInKalkulacje = Settings.Default.Pe5Type6;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(7)).CategoryInKalkulacje = Settings.Default.Pe5Type7;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(8)).CategoryInKalkulacje = Settings.Default.Pe5Type8;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(9)).CategoryInKalkulacje = Settings.Default.Pe5Type9;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(10)).CategoryInKalkulacje = Settings.Default.Pe5Type10;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(11)).CategoryInKalkulacje = Settings.Default.Pe5Type11;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(12)).CategoryInKalkulacje = Settings.Default.Pe5Type12;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(13)).CategoryInKalkulacje = Settings.Default.Pe5Type13;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(14)).CategoryInKalkulacje = Settings.Default.Pe5Type14;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(15)).CategoryInKalkulacje = Settings.Default.Pe5Type15;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(16)).CategoryInKalkulacje = Settings.Default.Pe5Type16;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(17)).CategoryInKalkulacje = Settings.Default.Pe5Type17;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(18)).CategoryInKalkulacje = Settings.Default.Pe5Type18;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(19)).CategoryInKalkulacje = Settings.Default.Pe5Type19;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(20)).CategoryInKalkulacje = Settings.Default.Pe5Type20;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(21)).CategoryInKalkulacje = Settings.Default.Pe5Type21;
-				((Pe5ToCalculationsDataRelation)relations.GetRelationByType(22)).CategoryInKalkulacje = Settings.Default.Pe5Type22;
+				relations.GetRelationByType(4).CategoryInKalkulacje = Settings.Default.Pe5Type4;
+				relations.GetRelationByType(5).CategoryInKalkulacje = Settings.Default.Pe5Type5;
+				relations.GetRelationByType(6).CategoryInKalkulacje = Settings.Default.Pe5Type6;
+				relations.GetRelationByType(7).CategoryInKalkulacje = Settings.Default.Pe5Type7;
+				relations.GetRelationByType(8).CategoryInKalkulacje = Settings.Default.Pe5Type8;
+				relations.GetRelationByType(9).CategoryInKalkulacje = Settings.Default.Pe5Type9;
+				relations.GetRelationByType(10).CategoryInKalkulacje = Settings.Default.Pe5Type10;
+				relations.GetRelationByType(11).CategoryInKalkulacje = Settings.Default.Pe5Type11;
+				relations.GetRelationByType(12).CategoryInKalkulacje = Settings.Default.Pe5Type12;
+				relations.GetRelationByType(13).CategoryInKalkulacje = Settings.Default.Pe5Type13;
+				relations.GetRelationByType(14).CategoryInKalkulacje = Settings.Default.Pe5Type14;
+				relations.GetRelationByType(15).CategoryInKalkulacje = Settings.Default.Pe5Type15;
+				relations.GetRelationByType(16).CategoryInKalkulacje = Settings.Default.Pe5Type16;
+				relations.GetRelationByType(17).CategoryInKalkulacje = Settings.Default.Pe5Type17;
+				relations.GetRelationByType(18).CategoryInKalkulacje = Settings.Default.Pe5Type18;
+				relations.GetRelationByType(19).CategoryInKalkulacje = Settings.Default.Pe5Type19;
+				relations.GetRelationByType(20).CategoryInKalkulacje = Settings.Default.Pe5Type20;
+				relations.GetRelationByType(21).CategoryInKalkulacje = Settings.Default.Pe5Type21;
+				relations.GetRelationByType(22).CategoryInKalkulacje = Settings.Default.Pe5Type22;
 			}
 			catch(Exception ex)
 			{

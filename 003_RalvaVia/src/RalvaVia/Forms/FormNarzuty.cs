@@ -45,9 +45,9 @@ namespace RalvaVia.Forms
 		public FormNarzuty(ClassNarzuty Narzuty)
 		{
 			this.InitializeComponent();
-			// base.Name is "FormNarzuty" from InitializeComponent, so translations are looked up
+			// this.Name is "FormNarzuty" from InitializeComponent, so translations are looked up
 			// under that key. The call must come after the controls exist.
-			Program.Lang.AutoReadForControls(base.Controls, base.Name);
+			Program.Lang.AutoReadForControls(this.Controls, this.Name);
 			// The TextChanged handlers dereference narzuty, so no numeric box may get text before
 			// this assignment.
 			this.narzuty = Narzuty;
@@ -175,9 +175,9 @@ namespace RalvaVia.Forms
 				// Errors are only logged; the user gets no message.
 				this.narzuty.OnStawkaRGChanged(null);
 			}
-			catch (Exception level)
+			catch (Exception ex)
 			{
-				Logger.LogError(level);
+				Logger.LogError(ex);
 			}
 		}
 		protected override void Dispose(bool disposing)
@@ -382,12 +382,12 @@ namespace RalvaVia.Forms
 			this.CheckBoxLiczZysk.Text = "CheckBoxLiczZysk";
 			this.CheckBoxLiczZysk.Values.Text = "CheckBoxLiczZysk";
 			this.CheckBoxLiczZysk.CheckedChanged += new EventHandler(this.onCheckBoxLiczZysk_CheckedChanged);
-			base.AutoScaleDimensions = new SizeF(6f, 13f);
-			base.AutoScaleMode = AutoScaleMode.Font;
-			base.Controls.Add(this.kryptonPanel1);
-			base.Name = "FormNarzuty";
-			base.Size = new Size(672, 476);
-			base.Load += new EventHandler(this.FrmNarzuty_Load);
+			this.AutoScaleDimensions = new SizeF(6f, 13f);
+			this.AutoScaleMode = AutoScaleMode.Font;
+			this.Controls.Add(this.kryptonPanel1);
+			this.Name = "FormNarzuty";
+			this.Size = new Size(672, 476);
+			this.Load += new EventHandler(this.FrmNarzuty_Load);
 			this.kryptonPanel1.EndInit();
 			this.kryptonPanel1.ResumeLayout(false);
 			this.kryptonPanel1.PerformLayout();
