@@ -81,12 +81,12 @@ namespace RalvaVia.Printing
                     case PrintSection.Tabela:
                         text.text = Program.Lang.ReadString("PageInformacje","rejestrowanydla","rejestrowanydla!!!") + " " + Registration.UserName;
 
-                        CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, pStyle, 8, 0);
+                        CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY, text, pStyle, 8, 0);
                         // Records the top of the title band, so the logo can later be fitted
                         // between this line and the line below the number and date.
                         float tableHeader = CurrentY;
 
-                        PrintInstruction.PrintLineHorizontal((float)printableArea.X, CurrentY, (float)printableArea.Width, PrintInstruction.BorderType.Soft);
+                        PrintInstruction.PrintLineHorizontal(printableArea.X, CurrentY, printableArea.Width, PrintInstruction.BorderType.Soft);
                         CurrentY += 1;
 
                         text.font = new Font(text.font.FontFamily, 20);
@@ -95,7 +95,7 @@ namespace RalvaVia.Printing
                         text.width_pix = printableArea.Width;
 
                         pStyle = new PrintingStyle();
-                        CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text,
+                        CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY, text,
                             pStyle, 8, 0);
 
                         text.format.Alignment = StringAlignment.Near;
@@ -106,16 +106,16 @@ namespace RalvaVia.Printing
                         // Number and date are drawn on the same baseline. Only the date call
                         // updates CurrentY, and the date sits at half the width while the number
                         // sits at one tenth.
-                        PrintInstruction.PrintText((float)(printableArea.X + (printableArea.Width/10)), CurrentY, text, pStyle, 8, 0);
+                        PrintInstruction.PrintText((printableArea.X + (printableArea.Width/10)), CurrentY, text, pStyle, 8, 0);
 
                         text.text = Program.Lang.ReadString("PageInformacje", "Data", "Data!!!");
                         text.text += kosztorys.DaneOgolne.Date.ToShortDateString();
                         pStyle = new PrintingStyle();
-                        CurrentY = PrintInstruction.PrintText((float)(printableArea.X + (printableArea.Width /2)),
+                        CurrentY = PrintInstruction.PrintText((printableArea.X + (printableArea.Width /2)),
                             CurrentY, text, pStyle, 8, 0);
                         pStyle = new PrintingStyle();
 
-                        PrintInstruction.PrintLineHorizontal((float)printableArea.X, CurrentY, (float)printableArea.Width, PrintInstruction.BorderType.Soft);
+                        PrintInstruction.PrintLineHorizontal(printableArea.X, CurrentY, printableArea.Width, PrintInstruction.BorderType.Soft);
 
                         ScalingPictureBox pictureLogo = new ScalingPictureBox();
                         pictureLogo.SetDefaultLogo();
@@ -148,10 +148,10 @@ namespace RalvaVia.Printing
                         if (printableArea.Bottom - CurrentY > TextHeight || section == pierwsza)
                         {
                             text.text = Program.Lang.ReadString("PageInformacje", "NazwaKosztorysu", "NazwaKosztorysu!!!");
-                            CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, 
+                            CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY, text, 
                                 pStyle, 0, 0);
                             text.text = kosztorys.DaneOgolne.Nazwa;
-                            CurrentY = PrintInstruction.PrintText((float)printableArea.X + 40, CurrentY, text,
+                            CurrentY = PrintInstruction.PrintText(printableArea.X + 40, CurrentY, text,
                                 pStyle, 60, 0);
                         }
                         else
@@ -171,10 +171,10 @@ namespace RalvaVia.Printing
                         if (printableArea.Bottom - CurrentY > TextHeight || section == pierwsza)
                         {
                             text.text = Program.Lang.ReadString("PageInformacje", "Wlasciciel", "Wlasciciel!!!");
-                            CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text,
+                            CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY, text,
                                 pStyle, 0, 0);
                             text.text = kosztorys.DaneOgolne.Wlasciciel;
-                            CurrentY = PrintInstruction.PrintText((float)printableArea.X + 40, CurrentY, text,
+                            CurrentY = PrintInstruction.PrintText(printableArea.X + 40, CurrentY, text,
                                 pStyle, 60, 0);
                         }
                         else
@@ -194,9 +194,9 @@ namespace RalvaVia.Printing
                         if (printableArea.Bottom - CurrentY > TextHeight || section == pierwsza)
                         {
                             text.text = Program.Lang.ReadString("PageInformacje", "Obiekt", "Obiekt!!!");
-                            CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, pStyle, 0, 0);
+                            CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY, text, pStyle, 0, 0);
                             text.text = kosztorys.DaneOgolne.Obiekt;
-                            CurrentY = PrintInstruction.PrintText((float)printableArea.X + 40, CurrentY, text,
+                            CurrentY = PrintInstruction.PrintText(printableArea.X + 40, CurrentY, text,
                                 pStyle, 60, 0);
                         }
                         else
@@ -216,10 +216,10 @@ namespace RalvaVia.Printing
                         if (printableArea.Bottom - CurrentY > TextHeight || section == pierwsza)
                         {
                             text.text = Program.Lang.ReadString("PageInformacje", "Zamawiajacy", "Zamawiajacy!!!");
-                            CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY,
+                            CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY,
                                 text, pStyle, 0, 0);
                             text.text = kosztorys.DaneOgolne.Zamawiajacy;
-                            CurrentY = PrintInstruction.PrintText((float)printableArea.X + 40, CurrentY,
+                            CurrentY = PrintInstruction.PrintText(printableArea.X + 40, CurrentY,
                                 text, pStyle, 60, 0);
                         }
                         else
@@ -239,9 +239,9 @@ namespace RalvaVia.Printing
                         if (printableArea.Bottom - CurrentY > TextHeight || section == pierwsza)
                         {
                             text.text = Program.Lang.ReadString("PageInformacje", "Uwagi", "Uwagi: ");
-                            CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, pStyle, 0, 0);
+                            CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY, text, pStyle, 0, 0);
                             text.text = kosztorys.DaneOgolne.Uwagi;
-                            CurrentY = PrintInstruction.PrintText((float)printableArea.X + 40, CurrentY, text,
+                            CurrentY = PrintInstruction.PrintText(printableArea.X + 40, CurrentY, text,
                                 pStyle, 60, 0);
                         }
                         else
@@ -261,9 +261,9 @@ namespace RalvaVia.Printing
                         if (printableArea.Bottom - CurrentY > TextHeight || section == pierwsza)
                         {
                             text.text = Program.Lang.ReadString("PageInformacje", "Wykonawca", "Wykonawca: ");
-                            CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, pStyle, 0, 0);
+                            CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY, text, pStyle, 0, 0);
                             text.text = kosztorys.DaneOgolne.Wykonawca;
-                            CurrentY = PrintInstruction.PrintText((float)printableArea.X + 40, CurrentY, text,
+                            CurrentY = PrintInstruction.PrintText(printableArea.X + 40, CurrentY, text,
                                 pStyle, 60, 0);
                         }
                         else
@@ -293,7 +293,7 @@ namespace RalvaVia.Printing
             text.font = new Font(text.font, FontStyle.Bold);
             contentWidth.Add(PrintInstruction.TextSize(text.text, text.font, new SizeF(text.width_pix, 0),
                 text.format).Width);
-            contentStart.Add(PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, pStyle, 0, 0));
+            contentStart.Add(PrintInstruction.PrintText(printableArea.X, CurrentY, text, pStyle, 0, 0));
             text.text = Program.Lang.ReadString("PageInformacje", "KosztyPosrednie", "Koszty pośrednie!!!");
             contentWidth.Add(PrintInstruction.TextSize(text.text, text.font, new SizeF(text.width_pix, 0),
                 text.format).Width);
@@ -314,7 +314,7 @@ namespace RalvaVia.Printing
             contentStart.Sort();
             CurrentY = contentStart[3];
             // The rule spans all four heading widths plus the three 20-unit gaps.
-            PrintInstruction.PrintLineHorizontal((float)printableArea.X, CurrentY, (float)contentWidth[0] + contentWidth[1] + contentWidth[2] + contentWidth[3] + 60, PrintInstruction.BorderType.Normal);
+            PrintInstruction.PrintLineHorizontal(printableArea.X, CurrentY, contentWidth[0] + contentWidth[1] + contentWidth[2] + contentWidth[3] + 60, PrintInstruction.BorderType.Normal);
             CurrentY += 5;
             
             text.text = "R";
@@ -361,7 +361,7 @@ namespace RalvaVia.Printing
             text.text = wyniki.narzuty.Zysk.S.ToString();
             CurrentY = PrintInstruction.PrintText(contentStartW - (PrintInstruction.TextSize(text.text, text.font, new SizeF(text.width_pix, 0),
                 text.format).Width / 2), CurrentY, text, pStyle, 0, 0);//ZyskS
-            PrintInstruction.PrintLineHorizontal((float)printableArea.X, CurrentY, (float)contentWidth[0] + contentWidth[1] + contentWidth[2] + contentWidth[3] + 60, PrintInstruction.BorderType.Normal);
+            PrintInstruction.PrintLineHorizontal(printableArea.X, CurrentY, contentWidth[0] + contentWidth[1] + contentWidth[2] + contentWidth[3] + 60, PrintInstruction.BorderType.Normal);
             CurrentY += 5;
 
 
@@ -369,28 +369,28 @@ namespace RalvaVia.Printing
             text.font = new Font(text.font, FontStyle.Bold);
             text.text = Program.Lang.ReadString("PageInformacje", "StawkaRG", "Stawka za r-g!!!");
             text.text += " " + kosztorys.Narzuty.StawkaRG + " " + Settings.Default.CurrencySymbol;
-            CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY + 10, text, pStyle, 0, 0);
+            CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY + 10, text, pStyle, 0, 0);
             text.text = Program.Lang.ReadString("PageInformacje", "KwotaNetto", "Kwota netto!!!");
             text.text += wyniki.wyniki_SummaNetto.CenaKoncowa + " " + Settings.Default.CurrencySymbol;
-            CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, pStyle, 0, 0);
+            CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY, text, pStyle, 0, 0);
             text.text = Program.Lang.ReadString("PageInformacje", "KwotaVat", "Kwota vat!!!");
             text.text += wyniki.wyniki_VAT.CenaKoncowa + " " + Settings.Default.CurrencySymbol;
-            CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, pStyle, 0, 0);
+            CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY, text, pStyle, 0, 0);
             text.text = Program.Lang.ReadString("PageInformacje", "KwotaBrutto", "Kwota brutto!!!");
             text.text += wyniki.wyniki_SummaBrutto.CenaKoncowa + " " + Settings.Default.CurrencySymbol;
             // The bottom margin of 60 after the gross total separates it from the signature
             // captions.
-            CurrentY = PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, pStyle, 60, 0);
+            CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY, text, pStyle, 60, 0);
             text.text = Program.Lang.ReadString("PageInformacje", "Wykonal", "Wykonal!!!");
             text.font = new Font(text.font, FontStyle.Regular);
-            PrintInstruction.PrintText((float)printableArea.X, CurrentY, text, pStyle, 0, 0);
+            PrintInstruction.PrintText(printableArea.X, CurrentY, text, pStyle, 0, 0);
             text.text = Program.Lang.ReadString("PageInformacje", "Sprawdzil", "Sprawdzil!!!");
-            PrintInstruction.PrintText((float)printableArea.X + 20 + printableArea.Width / 3, CurrentY, text, pStyle, 0, 0);
+            PrintInstruction.PrintText(printableArea.X + 20 + printableArea.Width / 3, CurrentY, text, pStyle, 0, 0);
             text.text = Program.Lang.ReadString("PageInformacje", "Zatwierdzil", "Zatwierdzil!!!");
             // The three signature captions sit at 0, one third and two thirds of the width, with a
             // 20-unit offset on the last two. Only the last caption advances CurrentY.
-            CurrentY = PrintInstruction.PrintText((float)printableArea.X + 20 + (printableArea.Width * 2) / 3, CurrentY, text, pStyle, 0, 0);
-            PrintInstruction.PrintLineHorizontal((float)printableArea.X, CurrentY, (float)printableArea.Width, PrintInstruction.BorderType.Normal);
+            CurrentY = PrintInstruction.PrintText(printableArea.X + 20 + (printableArea.Width * 2) / 3, CurrentY, text, pStyle, 0, 0);
+            PrintInstruction.PrintLineHorizontal(printableArea.X, CurrentY, printableArea.Width, PrintInstruction.BorderType.Normal);
 
             return true;
         }

@@ -73,7 +73,7 @@ namespace RalvaVia.Printing
             text.text = HeaderText;
             PrintingStyle pStyle = new PrintingStyle();
             pStyle.Border = PrintInstruction.BorderType.Empty;
-            return PrintInstruction.PrintLabel((float)printableArea.X, CurrentY, text, pStyle, 20);
+            return PrintInstruction.PrintLabel(printableArea.X, CurrentY, text, pStyle, 20);
         }
         private bool PrintObmiar(int CurrentObmiar, ClassObmiar obmiar)
         {
@@ -86,9 +86,9 @@ namespace RalvaVia.Printing
                 CurrentY += 25;
                 if (EnoughSpaceToPrint())
                 {
-                    PrintInstruction.PrintLineHorizontal((float)printableArea.X, CurrentY, (float)printableArea.Width, PrintInstruction.BorderType.Normal);
+                    PrintInstruction.PrintLineHorizontal(printableArea.X, CurrentY, printableArea.Width, PrintInstruction.BorderType.Normal);
                     CurrentY = PrintObmiarHeader(CurrentObmiar, obmiar);
-                    PrintInstruction.PrintLineHorizontal((float)printableArea.X, CurrentY, (float)printableArea.Width, PrintInstruction.BorderType.Soft);
+                    PrintInstruction.PrintLineHorizontal(printableArea.X, CurrentY, printableArea.Width, PrintInstruction.BorderType.Soft);
                     CurrentY += 1;
                 }
             }
@@ -166,10 +166,6 @@ namespace RalvaVia.Printing
             dt.Columns.Add(new DataColumn(Program.Lang.ReadString("PageKosztorys", "CenaColumn", "CenaColumn")));
             dt.Columns.Add(new DataColumn(Program.Lang.ReadString("PageKosztorys", "WartoscColumn", "WartoscColumn")));
             dt.Columns.Add(new DataColumn(Program.Lang.ReadString("PageKosztorys", "WartZNarzColumn", "WartZNarzColumn")));//wartość z narzutami
-            {
-                string costColumn = Program.Lang.ReadString("PageKosztorys", "Cena", "cena!!");
-                string costWithNarzColumn = Program.Lang.ReadString("PageKosztorys", "WartNarz", "WartNarz!!");
-            }
             decimal wartZNarz = 0;
             foreach (ClassPozycja poz in obmiar.Pozycje)
             {

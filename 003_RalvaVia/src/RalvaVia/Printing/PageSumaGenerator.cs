@@ -61,7 +61,7 @@ namespace RalvaVia.Printing
             reje.Border = PrintInstruction.BorderType.Empty;
             CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY, tb, reje,8,0);
             tb.format.Alignment = StringAlignment.Near;
-            tb.font = new Font(tb.font.FontFamily, (float)8);
+            tb.font = new Font(tb.font.FontFamily, 8);
 
             //------------------------
             tb.text = Program.Lang.ReadString("PageSuma", "Nr", "Nr!!!");
@@ -69,7 +69,7 @@ namespace RalvaVia.Printing
 
             // The number is printed a tenth of the width in and its returned Y is discarded, so
             // the date can go on the same line at half width.
-            PrintInstruction.PrintText((float)(printableArea.X + printableArea.Width / 10), CurrentY, tb, reje,8,0);
+            PrintInstruction.PrintText((printableArea.X + printableArea.Width / 10), CurrentY, tb, reje,8,0);
 
             tb.text = Program.Lang.ReadString("PageSuma", "Data", "Data!!!");
             tb.text += this.kosztorys.DaneOgolne.Date.ToShortDateString();

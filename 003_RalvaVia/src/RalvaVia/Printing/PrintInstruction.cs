@@ -775,7 +775,7 @@ namespace RalvaVia.Printing
 
             for (int a = 0; a < ColumnsList.Count; a++)
             {
-                sumOfWidth += (float)ColumnsList[a].MinimumWidth;
+                sumOfWidth += ColumnsList[a].MinimumWidth;
             }
 
             // Scales the summed MinimumWidth values to the requested Width. Example: columns 100,
@@ -819,7 +819,7 @@ namespace RalvaVia.Printing
             }
             for (int a = 0; a < ColumnsList.Count; a++)
             {
-                sumOfWidth += (float)ColumnsList[a].MinimumWidth;
+                sumOfWidth += ColumnsList[a].MinimumWidth;
             }
 
             // Columns here never get a MinimumWidth set, so the factor depends on TableColumn's
@@ -871,7 +871,7 @@ namespace RalvaVia.Printing
             //Rysuje pojedyncze komórki nagłówka
             for (int a = 0; a < listaKolumn.Count; a++)
             {
-                float width = (float)listaKolumn[a].MinimumWidth * przelicznik;
+                float width = listaKolumn[a].MinimumWidth * przelicznik;
                 Drawing.RectangleF area = new Drawing.RectangleF(XPosition, YPosition, width, headerHeight);
                 DrawString(listaKolumn[a].Name, font,
                     new Drawing.SolidBrush(Drawing.Color.Black), area, staticTableStyle.tableHeaderFormat);
@@ -1199,8 +1199,8 @@ namespace RalvaVia.Printing
         internal static void PrintProportionalImage(Drawing.Graphics gg, Drawing.Image image, Drawing.Rectangle printableArea, Drawing.RectangleF area)
         {
             //Oblicza przelicznik zmiany rozmiaru poziomo/pionowo
-            float przelicznikWidth = (float)area.Width / (float)image.Width;
-            float przelicznikHeight = (float)area.Height / (float)image.Height;
+            float przelicznikWidth = area.Width / image.Width;
+            float przelicznikHeight = area.Height / image.Height;
 
             float przelicznik;
             // The smaller of the two ratios is used so the whole image fits inside the area
