@@ -42,12 +42,12 @@ namespace RalvaVia.Printing
             TextBlock tb = new TextBlock();
             tb.text = Program.Lang.ReadString("PageSuma", "Rejestrowany", "Rejestrowany!!!") + " " + Registration.UserName;
 
-            PrintingStyle reje = new PrintingStyle();
+            PrintingStyle pStyle = new PrintingStyle();
             
             // The vertical position returned by each print call feeds the next one, so the blocks
             // on this page must stay in this order.
-            CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY, tb, reje,8,0);
-            reje = new PrintingStyle();
+            CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY, tb, pStyle,8,0);
+            pStyle = new PrintingStyle();
             PrintInstruction.PrintLineHorizontal(printableArea.X, CurrentY, printableArea.Width, PrintInstruction.BorderType.Soft);
             // Steps one unit below the rule so the next text does not sit on the line.
             CurrentY++;
@@ -57,9 +57,9 @@ namespace RalvaVia.Printing
             tb.format.Alignment = StringAlignment.Center;
             tb.width_pix = printableArea.Width;
             
-            reje = new PrintingStyle();
-            reje.Border = PrintInstruction.BorderType.Empty;
-            CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY, tb, reje,8,0);
+            pStyle = new PrintingStyle();
+            pStyle.Border = PrintInstruction.BorderType.Empty;
+            CurrentY = PrintInstruction.PrintText(printableArea.X, CurrentY, tb, pStyle,8,0);
             tb.format.Alignment = StringAlignment.Near;
             tb.font = new Font(tb.font.FontFamily, 8);
 
@@ -69,11 +69,11 @@ namespace RalvaVia.Printing
 
             // The number is printed a tenth of the width in and its returned Y is discarded, so
             // the date can go on the same line at half width.
-            PrintInstruction.PrintText((printableArea.X + printableArea.Width / 10), CurrentY, tb, reje,8,0);
+            PrintInstruction.PrintText((printableArea.X + printableArea.Width / 10), CurrentY, tb, pStyle,8,0);
 
             tb.text = Program.Lang.ReadString("PageSuma", "Data", "Data!!!");
             tb.text += this.kosztorys.DaneOgolne.Date.ToShortDateString();
-            CurrentY = PrintInstruction.PrintText((printableArea.X + printableArea.Width / 2), CurrentY, tb, reje,8,0);
+            CurrentY = PrintInstruction.PrintText((printableArea.X + printableArea.Width / 2), CurrentY, tb, pStyle,8,0);
             PrintInstruction.PrintLineHorizontal(printableArea.X, CurrentY, printableArea.Width, PrintInstruction.BorderType.Soft);
             CurrentY++;
 
@@ -81,14 +81,14 @@ namespace RalvaVia.Printing
             DataTable dt = this.CreateSumaDatatable();
             PrintInstruction.PrintSumaTable(dt, printableArea.X, CurrentY, printableArea.Width);
 
-            TextBlock tbBlnic = new TextBlock();
-            tbBlnic.text = pageNumber.ToString();
+            TextBlock tbPageNumber = new TextBlock();
+            tbPageNumber.text = pageNumber.ToString();
 
             PrintingStyle blank = new PrintingStyle();
             blank.Border = PrintInstruction.BorderType.Empty;
             // The page number goes in the bottom right corner, 5 units in from the margin,
             // whatever the current vertical position is.
-            CurrentY = PrintInstruction.PrintText(printableArea.X + printableArea.Width - 5, printableArea.Y + printableArea.Height - 5, tbBlnic, blank,0,0);
+            CurrentY = PrintInstruction.PrintText(printableArea.X + printableArea.Width - 5, printableArea.Y + printableArea.Height - 5, tbPageNumber, blank,0,0);
         }
 
         /// <summary>

@@ -89,11 +89,11 @@ namespace RalvaVia.Printing
 
             // When more pages follow, Y returns to the top margin for the next call.
             if (end == false) this.CurrentY = printableArea.Y;
-            TextBlock tbBlnic = new TextBlock();
-            tbBlnic.text = pageNumber.ToString();
+            TextBlock tbPageNumber = new TextBlock();
+            tbPageNumber.text = pageNumber.ToString();
             PrintingStyle blank = new PrintingStyle();
             blank.Border = PrintInstruction.BorderType.Empty;
-            CurrentY = PrintInstruction.PrintText(printableArea.X + printableArea.Width - 5, printableArea.Y + printableArea.Height - 5, tbBlnic, blank, 0, 0);
+            CurrentY = PrintInstruction.PrintText(printableArea.X + printableArea.Width - 5, printableArea.Y + printableArea.Height - 5, tbPageNumber, blank, 0, 0);
             return end;
         }
 
@@ -182,10 +182,10 @@ namespace RalvaVia.Printing
             tb.text = HeaderText;
             tb.font = new Font(tb.font, FontStyle.Bold);
 
-            PrintingStyle reje = new PrintingStyle();
-            reje.Border = PrintInstruction.BorderType.Empty;
+            PrintingStyle pStyle = new PrintingStyle();
+            pStyle.Border = PrintInstruction.BorderType.Empty;
 
-            return PrintInstruction.PrintLabel(printableArea.X, CurrentY, tb, reje,20);
+            return PrintInstruction.PrintLabel(printableArea.X, CurrentY, tb, pStyle,20);
         }
     }
 }
