@@ -65,10 +65,10 @@ namespace RalvaVia.Forms
                     // new Bitmap and disposing the original releases the file, so SaveLogo can
                     // later write over the same path.
                     System.Drawing.Image img = System.Drawing.Image.FromFile(fileName);
-                    System.Drawing.Image lala = new System.Drawing.Bitmap(img);
+                    System.Drawing.Image kopia = new System.Drawing.Bitmap(img);
                     if (Image != null)
                         Image.Dispose();
-                    Image = lala;
+                    Image = kopia;
                     img.Dispose();
                 }
             }
